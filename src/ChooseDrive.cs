@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using FaceManager;
 using doremi.Controls;
 using PublicUntility;
+using ffPlayer = PublicUntility.ffPlayer;
 using System.Drawing;
 
 namespace brileDex.client.DataRecovery
@@ -14,6 +15,7 @@ namespace brileDex.client.DataRecovery
     public partial class ChooseDrive : FormBase
     {
         int diskPartIndex = -1;
+        int diskIndex = 0;
         public int Extension_Type = -1;
 
         private SeachMode_Enum SearchType;
@@ -164,9 +166,9 @@ namespace brileDex.client.DataRecovery
                                 TreeNode subtree = new TreeNode(strDiskInfo.ToString(), 1, 1);
                                 // The node Name holds the partition index within its disk.
                                 // NodeMouseClick parses it back and Search passes it to the native
-                                // search start. The disk index i is not kept on the node.
+                                // search start with the disk index i, which the Tag keeps.
                                 subtree.Name = j.ToString();
-                                subtree.Tag = objDiskPart.partName;
+                                subtree.Tag = i;
 
                                 mycomputerNode.Nodes.Add(subtree);
                             }
@@ -243,6 +245,7 @@ namespace brileDex.client.DataRecovery
             else
             {
                 diskPartIndex = int.Parse(e.Node.Name.ToString());
+                diskIndex = e.Node.Tag is int ? (int)e.Node.Tag : 0;
 
                 if (e.Node.Parent != null)
                 {
@@ -279,7 +282,7 @@ namespace brileDex.client.DataRecovery
             }
             else
             {
-                Ret = ffPlayer.NativeMethods.doremisDrcoverySearchStart(diskPartIndex, 0);
+                Ret = ffPlayer.NativeMethods.doremisDrcoverySearchStart(diskPartIndex, diskIndex);
             }
 
             // The native start returns 0 on success. Any other value shows the failure message and

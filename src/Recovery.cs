@@ -12,6 +12,7 @@ using System.Text;
 using brileDex.client.DataRecovery.Properties;
 using ProjectInfoManager;
 using PublicUntility;
+using ffPlayer = PublicUntility.ffPlayer;
 using UserSettingInfoManager;
 using FaceManager;
 using FaceManager.Component;
@@ -28,10 +29,10 @@ namespace brileDex.client.DataRecovery
         Label FileCountTitle_Label;
         Label FileCount_Label;
         Label Progress_Label;
-        ImageButton Stop_Button;
+        doremi.Controls.ImageButton Stop_Button;
         Label Title_Label;
         ImageProcessBar progressBar1;
-        ImageButton Close_Button;
+        doremi.Controls.ImageButton Close_Button;
         public DataRow[] rows;
         /// <summary>
         /// 0 exports scanned disk rows from rows; any other value exports the backup data in

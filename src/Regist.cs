@@ -6,7 +6,7 @@ using PublicUntility;
 using System.Diagnostics;
 
 
-using UserSettingInfoManage;
+using UserSettingInfoManager;
 
 using PublicUntility.RegistInfo;
 using System.Security.Cryptography;

@@ -2,8 +2,8 @@ using doremi.Controls;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using brileDex.client.DataRecovery.PublicUntility;
-using brileDex.client.DataRecovery.PublicUntility.ffPlayer;
+using PublicUntility;
+using PublicUntility.ffPlayer;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.Data;
@@ -12,7 +12,7 @@ using TriStateTreeView;
 using CustControls;
 using System.IO;
 using System.Drawing.Imaging;
-using brileDex.client.DataRecovery.FaceManager;
+using FaceManager;
 
 namespace brileDex.client.DataRecovery
 {
