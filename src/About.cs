@@ -170,7 +170,6 @@ namespace brileDex.client.DataRecovery
             // pic_main
             // 
             this.pic_main.Size = new System.Drawing.Size(38, 85);
-            this.pic_main.Click += new System.EventHandler(this.HomePageUrl_Click);
             // 
             // Close_Button
             // 
@@ -247,6 +246,7 @@ namespace brileDex.client.DataRecovery
             this.HomePage_LinkLabel.TabIndex = 125;
             this.HomePage_LinkLabel.TabStop = true;
             this.HomePage_LinkLabel.Text = "http://www.vendor.example/data-recovery/";
+            this.HomePage_LinkLabel.Click += new System.EventHandler(this.HomePageUrl_Click);
             // 
             // Support_LinkLabel
             // 

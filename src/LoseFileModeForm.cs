@@ -242,7 +242,7 @@ namespace brileDex.client.DataRecovery
                 Path_Tree.Visible = true;//基本模式默认显示路径树视图
                 Path_Button.Visible = true;
                 BaseMode_View.Visible = true;//基本模式下默认显示BaseModeGridView视图
-                RAWMode_View.VirtualMode = false;
+                RAWMode_View.Visible = false;
             }
             else if (searchType == PublicUntility.SeachMode_Enum.RAWMode)
             {
@@ -1606,7 +1606,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    BalanceItemInfo((itemInfoIndex == 0 ? 1 : itemInfoIndex));
+                    BalanceItemInfo(itemInfoIndex);
                 }
             }
             catch//如果报错向下轮询显示数据
@@ -1627,7 +1627,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    BalanceItemInfoByRawMode((itemInfoIndex == 0 ? 1 : itemInfoIndex));
+                    BalanceItemInfoByRawMode(itemInfoIndex);
                 }
             }
             catch
@@ -1757,7 +1757,7 @@ namespace brileDex.client.DataRecovery
                         {
                             richTextBox1.Visible = true;
                             ShowPic_Panel.Visible = false;
-                            ShowPic_PicBox.Visible = false;
+                            ShowPicture_panel.Visible = false;
                             richTextBox1.Dock = DockStyle.Fill;
                             richTextBox1.Text = "";
                             richTextBox1.Text = bb;
@@ -1874,13 +1874,13 @@ namespace brileDex.client.DataRecovery
         }
 
         /// <summary>
-        /// A click on header index 2 reapplies the current node's filter and sorts by FILEFACTSIZE,
+        /// A click on the File Size header reapplies the current node's filter and sorts by FILEFACTSIZE,
         /// ascending first and alternating on each later click. A click on any other header hides
         /// the arrow and makes the next size sort start ascending again.
         /// </summary>
         private void viewControl1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == BaseMode_View.Columns["FILESIZE"].Index)
             {
                 DataTable dt = dtBaseModeFileInfo;
                 if (dt != null && dt.Rows.Count > 0)
@@ -2115,8 +2115,7 @@ namespace brileDex.client.DataRecovery
         /// </summary>
         private void SearchFile(object o)
         {
-            // RecordNumber is the native count seen on the previous pass; reading stops one below
-            // it.
+            // RecordNumber is the native count seen on the previous pass.
             ulong RecordNumber = 0;
             ulong RecoveryFileCount = 1;
             PublicUntility.ParamLists.totalSize = 0;     //文件总大小初始化
@@ -2127,15 +2126,17 @@ namespace brileDex.client.DataRecovery
             IntPtr pbuf = IntPtr.Zero;
             while (CanLoop)
             {
+                // The status is read before the count, so once it says the scan is over the count
+                // read after it holds every item.
+                bool isSearchOver = PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetStatus() == 2;
                 RecoveryFileCount = PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryCurrentSearchCount();
                 if (RecoveryFileCount > RecordNumber)
                 {
                     int RowIndex = fileCount;
                     // Entries are read only on passes where the native count has risen, from
-                    // fileCount up to RecordNumber - 1, the count seen on the previous pass. For
-                    // example, counts of 50 and then 80 on two passes read indices 1 to 49 on the
-                    // second pass and leave RecordNumber at 80.
-                    while (fileCount < (int)RecordNumber)
+                    // fileCount up to the count. For example, counts of 50 and then 80 on two
+                    // passes read indices 1 to 50 and then 51 to 80.
+                    while (fileCount <= (int)RecoveryFileCount)
                     {
                         // pbuf is cleared before each fetch; the native call fills it through the
                         // ref argument.
@@ -2150,9 +2151,9 @@ namespace brileDex.client.DataRecovery
                         if (PublicUntility.ParamLists.isSeacrchAllFileType)//如果是已找到的所有文件
                         {
                             PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(itemInfo.extension);
-                            PublicUntility.ParamLists.FileCount = fileCount;
                             PublicUntility.ParamLists.DicfileItem1.Add(fileCount, itemInfo);
                             fileCount++;
+                            PublicUntility.ParamLists.FileCount = fileCount;
                         }
                         else   //如果是部分文件
                         {
@@ -2174,8 +2175,7 @@ namespace brileDex.client.DataRecovery
                 // UI has fully caught up, the worker finishes the form itself. Otherwise
                 // isSearchFinish hands the rest to the next timer tick, which loads it in one pass
                 // on the UI thread.
-                if (PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetStatus() == 2
-                    && itemInfoIndex >= PublicUntility.ParamLists.DicfileItem1.Count - 1000)
+                if (isSearchOver && itemInfoIndex >= PublicUntility.ParamLists.DicfileItem1.Count - 1000)
                 {
                     if (itemInfoIndex >= PublicUntility.ParamLists.DicfileItem1.Count)
                     {
@@ -2200,7 +2200,7 @@ namespace brileDex.client.DataRecovery
         /// <summary>
         /// Loads dictionary entries into the trees and the table on the UI thread, starting from
         /// the key after itemInfoIndex. Keys start at 1, so with itemInfoIndex 0 the first key read
-        /// is 1. In filtered mode every key up to Count - 1 loads in one call.
+        /// is 1. In filtered mode every key up to Count loads in one call.
         /// </summary>
         private void LoadBaseModeItemInfo(object DicItemInfo)
         {
@@ -2208,7 +2208,7 @@ namespace brileDex.client.DataRecovery
             int i = itemInfoIndex;
             if (!PublicUntility.ParamLists.isSeacrchAllFileType)
             {
-                while (i < DicFileItemInfo.Count - 1)
+                while (i < DicFileItemInfo.Count)
                 {
                     itemInfoIndex = i = i + 1;
                     itemInfoSize += DicFileItemInfo[i].file_Size;
@@ -2266,7 +2266,7 @@ namespace brileDex.client.DataRecovery
             int i = itemInfoIndex;
             if (!PublicUntility.ParamLists.isSeacrchAllFileType)
             {
-                while (i < DicFileItemInfo.Count - 1)
+                while (i < DicFileItemInfo.Count)
                 {
                     itemInfoIndex = i = i + 1;
                     itemInfoSize += DicFileItemInfo[i].file_Size;
@@ -2308,21 +2308,19 @@ namespace brileDex.client.DataRecovery
         /// <param name="o"></param>
         private void BalanceItemInfo(object o)
         {
-            // Starts at itemInfoIndex, the last key already loaded, or at 1 when nothing is
-            // loaded, since keys start at 1. The revisited key's row is dropped by the FILEINDEX
-            // lookup in GetGridViewDataSourceByBaseMode.
+            // Starts after itemInfoIndex, the last key already loaded, and loads up to the last
+            // key; keys start at 1.
             int i = (int)o;
             while (i < PublicUntility.ParamLists.DicfileItem1.Count)
             {
+                itemInfoIndex = i = i + 1;
+                itemInfoSize += PublicUntility.ParamLists.DicfileItem1[i].file_Size;
                 int parentTypeIndex = PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(PublicUntility.ParamLists.DicfileItem1[i].extension);
                 fileTypeNodes.Clear();
                 filePathNodes.Clear();
                 SetFileTypeTreeNode(parentTypeIndex, PublicUntility.ParamLists.DicfileItem1[i].extension.ToLower());
                 LoadTreeNode(PublicUntility.ParamLists.DicfileItem1[i], i, parentTypeIndex);
                 AddTreeNodeByFile();
-
-                itemInfoIndex = i = i + 1;
-                itemInfoSize += PublicUntility.ParamLists.DicfileItem1[i].file_Size;
             }
             GetFileFinished();
 
@@ -2332,13 +2330,14 @@ namespace brileDex.client.DataRecovery
             int i = (int)o;
             while (i < PublicUntility.ParamLists.DicfileItem1.Count)
             {
+                itemInfoIndex = i = i + 1;
+                itemInfoSize += PublicUntility.ParamLists.DicfileItem1[i].file_Size;
                 int parentTypeIndex = PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(PublicUntility.ParamLists.DicfileItem1[i].extension);
+                fileTypeNodes.Clear();
                 filePathNodes.Clear();
                 SetFileTypeTreeNode(parentTypeIndex, PublicUntility.ParamLists.DicfileItem1[i].extension.ToLower());
                 GetGridViewDataSourceByRawMode(PublicUntility.ParamLists.DicfileItem1[i], i, PubNodeTag, parentTypeIndex);
                 AddTreeNodeByFile();
-                itemInfoIndex = i = i + 1;
-                itemInfoSize += PublicUntility.ParamLists.DicfileItem1[i].file_Size;
             }
             this.GetFileFinished();
 
@@ -2421,7 +2420,7 @@ namespace brileDex.client.DataRecovery
                     if (!isCreateLoseFolderChildPath)
                     {
                         parentFirstNode = new TreeNode();
-                        parentFirstNode.Name = FindNode[0].Text.ToString();
+                        parentFirstNode.Name = parentNode.Name + "\\Incomplete Path";
                         parentFirstNode.Text = "Incomplete Path";
                         parentFirstNode.Tag = "";
                         filePathNodes.Add(parentNode.Nodes, parentFirstNode);
@@ -2568,15 +2567,15 @@ namespace brileDex.client.DataRecovery
             switch (Type)
             {
                 case 1:
-                    rowFileInfo["FILESPATH"] = MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path\\Missing Path";
+                    rowFileInfo["FILESPATH"] = MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path\\Missing Path\\";
                     // FILESVISPATH is the path with ':', spaces and backslashes removed, the same
                     // flattening the path-tree handlers apply to node Names before filtering. With
-                    // root text "D:", this case stores FILESPATH "D:\Invalid Path\Missing Path"
+                    // root text "D:", this case stores FILESPATH "D:\Invalid Path\Missing Path\"
                     // and FILESVISPATH "DInvalidPathMissingPath".
                     rowFileInfo["FILESVISPATH"] = (MiddleForms.losefileForm.Path_Tree.Nodes[0].Text.Replace(":", "") + "\\Invalid Path\\Missing Path").Replace(" ", "").Replace("\\", "");
                     break;
                 case 2:
-                    rowFileInfo["FILESVISPATH"] = (MiddleForms.losefileForm.Path_Tree.Nodes[0].Text.Replace(":", "") + "\\Invalid Path\\Incomplete Path\\" + itemInfo.fullpath).Replace(" ", "").Replace("\\", "");
+                    rowFileInfo["FILESVISPATH"] = (MiddleForms.losefileForm.Path_Tree.Nodes[0].Text.Replace(":", "") + "\\Invalid Path\\Incomplete Path\\" + itemInfo.fullpath).Replace(":", "").Replace(" ", "").Replace("\\", "");
                     rowFileInfo["FILESPATH"] = MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path\\Incomplete Path\\" + itemInfo.fullpath;
                     break;
                 case 3:
@@ -2738,6 +2737,7 @@ namespace brileDex.client.DataRecovery
                     node.Name = node.Tag + "-01";//节点编号文本为1的节点名为类型索引加0一和横线
                     PubNodeTag = node.Name;
                     fileTypeNodes.Add(parentNode.Nodes, node);
+                    PublicUntility.ParamLists.DicSameTreeNodeCount.Add(node, 1);
                 }
                 else
                 {
@@ -2772,14 +2772,13 @@ namespace brileDex.client.DataRecovery
                                         PublicUntility.ParamLists.NodeCount)
                                     {
                                         // Paging inside one extension node, taking NodeCount as
-                                        // 100 for the numbers. When the counter reaches 99, a page
+                                        // 100 for the numbers. When the counter reaches 100, a page
                                         // node "1 - 100" named Tag-01 is added. That is the name
                                         // the extension node already has, so rows filed earlier
-                                        // under Tag-01 show on page 1. At 100, a page "101 - 200"
-                                        // named Tag-02 is added and this file is filed there. Any
-                                        // other count up to 100 files the row under Tag-01.
+                                        // under Tag-01 show on page 1. Any other count up to 100
+                                        // files the row under Tag-01.
                                         if (PublicUntility.ParamLists.DicSameTreeNodeCount[NodeFileTypeParent.Nodes[i]] ==
-                                            PublicUntility.ParamLists.NodeCount - 1) //计数等于每页节点数减一时创建第一个分支
+                                            PublicUntility.ParamLists.NodeCount) //计数等于每页节点数时创建第一个分支
                                         {
                                             TreeNode parentNode = new TreeNode("1 - " + PublicUntility.ParamLists.NodeCount);
                                             parentNode.Tag = NodeFileTypeParent.Nodes[i].Tag;
@@ -2787,16 +2786,6 @@ namespace brileDex.client.DataRecovery
                                             fileTypeNodes.Add(NodeFileTypeParent.Nodes[i].Nodes, parentNode);
                                             NodeFileTypeParent.Name = NodeFileTypeParent.Nodes[i].Tag + "-";
                                             PubNodeTag = parentNode.Name;
-                                            break;
-                                        }
-                                        else if (PublicUntility.ParamLists.DicSameTreeNodeCount[NodeFileTypeParent.Nodes[i]] ==
-                                            PublicUntility.ParamLists.NodeCount) //然后创建分支后是第二个
-                                        {
-                                            TreeNode parentNode = new TreeNode(PublicUntility.ParamLists.NodeCount + 1 + " - " + PublicUntility.ParamLists.NodeCount * 2);
-                                            parentNode.Tag = NodeFileTypeParent.Nodes[i].Tag;
-                                            parentNode.Name = NodeFileTypeParent.Nodes[i].Tag + "-02";
-                                            PubNodeTag = parentNode.Name;
-                                            fileTypeNodes.Add(NodeFileTypeParent.Nodes[i].Nodes, parentNode);
                                             break;
                                         }
                                         else
@@ -2807,16 +2796,15 @@ namespace brileDex.client.DataRecovery
                                     }
                                     else
                                     {
-                                        // Past NodeCount the page is count / NodeCount + 1, padded
-                                        // to two digits below 10. With NodeCount 100, count 250
-                                        // gives page 3 and tag Tag-03. Count 300 is an exact
-                                        // multiple, so a node "301 - 400" named Tag-04 is added
-                                        // and this file goes on it. Count 1250 gives page 13 and
-                                        // Tag-13. A page node is created only on an exact
-                                        // multiple, and the file that triggers it is filed under
-                                        // that new node.
-                                        int page = PublicUntility.ParamLists.DicSameTreeNodeCount[NodeFileTypeParent.Nodes[i]] / PublicUntility.ParamLists.NodeCount + 1;
-                                        if (PublicUntility.ParamLists.DicSameTreeNodeCount[NodeFileTypeParent.Nodes[i]] % PublicUntility.ParamLists.NodeCount == 0)
+                                        // Past NodeCount the page is (count - 1) / NodeCount + 1,
+                                        // padded to two digits below 10. With NodeCount 100, count
+                                        // 250 gives page 3 and tag Tag-03. Count 301 starts a page,
+                                        // so a node "301 - 400" named Tag-04 is added and this file
+                                        // goes on it. Count 1250 gives page 13 and Tag-13. A page
+                                        // node is created only by the first file of its page, and
+                                        // that file is filed under the new node.
+                                        int page = (PublicUntility.ParamLists.DicSameTreeNodeCount[NodeFileTypeParent.Nodes[i]] - 1) / PublicUntility.ParamLists.NodeCount + 1;
+                                        if ((PublicUntility.ParamLists.DicSameTreeNodeCount[NodeFileTypeParent.Nodes[i]] - 1) % PublicUntility.ParamLists.NodeCount == 0)
                                         {
                                             TreeNode parentNode = new TreeNode((page - 1) * PublicUntility.ParamLists.NodeCount + 1 + " - " +
                                                 (page * PublicUntility.ParamLists.NodeCount).ToString());

@@ -449,7 +449,7 @@ namespace brileDex.client.DataRecovery
                                         // image is open.
                                         Image img = Image.FromFile(pgi.FilePath);
 
-                                        if (File.Exists(path + "\\Recovery Image\\" + ParamLists.dealWithPath(pgi.ImageName)))
+                                        if (File.Exists(Path.Combine(path, "Recovery Image", ParamLists.dealWithPath(pgi.ImageName))))
                                         {
                                             // On a name clash "(j)" goes before the last dot, so
                                             // "a.jpg" becomes "a(1).jpg". j is shared by the whole
@@ -457,11 +457,11 @@ namespace brileDex.client.DataRecovery
                                             // the raw ImageName, not the dealt-with one.
                                             String newPath = ParamLists.dealWithPath(pgi.ImageName).Insert(pgi.ImageName.LastIndexOf('.'), "(" + j + ")");
                                             j++;
-                                            img.Save(path + "\\Recovery Image\\" + newPath);
+                                            img.Save(Path.Combine(path, "Recovery Image", newPath));
                                         }
                                         else
                                         {
-                                            img.Save(path + "\\Recovery Image\\" + ParamLists.dealWithPath(pgi.ImageName));
+                                            img.Save(Path.Combine(path, "Recovery Image", ParamLists.dealWithPath(pgi.ImageName)));
                                         }                                        
                                         FileCount++;
                                         FileFactCount++;

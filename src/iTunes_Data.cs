@@ -387,7 +387,7 @@ namespace brileDex.client.DataRecovery
                         BackupFileNode backupFileNode = (BackupFileNode)Marshal.PtrToStructure(dicmImageList.PtrBackupFileNode, typeof(BackupFileNode));
                         // The backup file on disk is named by the node's Key. Name is used only
                         // for the display and export file name.
-                        path = BackUpDevicePath + "\\" + backupFileNode.Key;
+                        path = Path.Combine(BackUpDevicePath, backupFileNode.Key);
                         // Keeps the part after the last "/". "Media/DCIM/100APPLE/IMG_0001.JPG"
                         // gives "IMG_0001.JPG". With no "/" LastIndexOf is -1 and the whole name
                         // is kept.
