@@ -576,18 +576,23 @@ namespace brileDex.client.DataRecovery
         {
         }
         /// <summary>
-        /// 点击停止扫描按钮，停止调用搜索，调用取消定时器和行集事件，显示完成扫描
+        /// 点击停止扫描按钮，停止调用搜索；已找到的文件加载后显示完成扫描
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void btnStop_Click(object sender, EventArgs e)
         {
             PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySearchStop();   //停止
-            BaseMode_Tick.Stop();
-            RawMode_Tick.Stop();
-            ShowTopPanelInfo_Tick.Stop();
-            timer_AddDataModifyNodeText.Stop();
-            GetFileFinished();
+            // The worker reads what was found so far, and the loader timer, restarted in case
+            // Pause stopped it, lists it and finishes the scan.
+            if (searchType == PublicUntility.SeachMode_Enum.BaseMode)
+            {
+                BaseMode_Tick.Enabled = true;
+            }
+            else
+            {
+                RawMode_Tick.Enabled = true;
+            }
         }
         /// <summary>
         /// 点击右上角关闭按钮，判断是否需要保存扫描，有保存则执行关闭操作
