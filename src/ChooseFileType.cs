@@ -94,20 +94,6 @@ namespace brileDex.client.DataRecovery
             this.Close();
         }
 
-        private doremi.Controls.ImageButton CreateButton(string name, string text, int left, EventHandler click)
-        {
-            doremi.Controls.ImageButton button = new doremi.Controls.ImageButton();
-            button.BackColor = Color.Transparent;
-            button.ForeColor = Color.White;
-            button.Location = new Point(left, 400);
-            button.Name = name;
-            button.Size = new Size(90, 28);
-            button.Text = text;
-            button.Click += click;
-            button.Parent = this.pic_main;
-            return button;
-        }
-
         private void InitializeComponent()
         {
             ((System.ComponentModel.ISupportInitialize)(this.pic_main)).BeginInit();
@@ -125,8 +111,8 @@ namespace brileDex.client.DataRecovery
             this.FileType_Tree.Name = "FileType_Tree";
             this.FileType_Tree.Size = new Size(320, 340);
             this.FileType_Tree.Parent = this.pic_main;
-            this.OK_Button = CreateButton("OK_Button", "OK", 150, this.OK_Button_Click);
-            this.Cancel_Button = CreateButton("Cancel_Button", "Cancel", 250, this.Cancel_Button_Click);
+            this.OK_Button = MainForm.CreateButton(this, "OK_Button", "OK", new Rectangle(150, 400, 90, 28), this.OK_Button_Click);
+            this.Cancel_Button = MainForm.CreateButton(this, "Cancel_Button", "Cancel", new Rectangle(250, 400, 90, 28), this.Cancel_Button_Click);
             this.ClientSize = new Size(360, 440);
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "ChooseFileType";

@@ -75,17 +75,19 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private doremi.Controls.ImageButton CreateButton(string name, string text, int top, EventHandler click)
+        /// <summary>
+        /// A text button on a window's skin, for the windows built here.
+        /// </summary>
+        internal static doremi.Controls.ImageButton CreateButton(FormBase form, string name, string text, Rectangle bounds, EventHandler click)
         {
             doremi.Controls.ImageButton button = new doremi.Controls.ImageButton();
             button.BackColor = Color.Transparent;
             button.ForeColor = Color.White;
-            button.Location = new Point(150, top);
+            button.Bounds = bounds;
             button.Name = name;
-            button.Size = new Size(300, 45);
             button.Text = text;
             button.Click += click;
-            button.Parent = this.pic_main;
+            button.Parent = form.pic_main;
             return button;
         }
 
@@ -100,10 +102,10 @@ namespace brileDex.client.DataRecovery
             this.Title_Label.Location = new Point(12, 9);
             this.Title_Label.Name = "Title_Label";
             this.Title_Label.Parent = this.pic_main;
-            this.Deleted_Button = CreateButton("Deleted_Button", "Deleted File Recovery", 80, this.Deleted_Button_Click);
-            this.Format_Button = CreateButton("Format_Button", "Format Recovery", 140, this.Format_Button_Click);
-            this.ITunes_Button = CreateButton("ITunes_Button", "Phone Backup Recovery", 200, this.ITunes_Button_Click);
-            this.About_Button = CreateButton("About_Button", "About", 260, this.About_Button_Click);
+            this.Deleted_Button = CreateButton(this, "Deleted_Button", "Deleted File Recovery", new Rectangle(150, 80, 300, 45), this.Deleted_Button_Click);
+            this.Format_Button = CreateButton(this, "Format_Button", "Format Recovery", new Rectangle(150, 140, 300, 45), this.Format_Button_Click);
+            this.ITunes_Button = CreateButton(this, "ITunes_Button", "Phone Backup Recovery", new Rectangle(150, 200, 300, 45), this.ITunes_Button_Click);
+            this.About_Button = CreateButton(this, "About_Button", "About", new Rectangle(150, 260, 300, 45), this.About_Button_Click);
             this.ClientSize = new Size(600, 360);
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "MainForm";
