@@ -26,6 +26,10 @@ namespace brileDex.client.DataRecovery
         /// </summary>
         private int fileCount = 1;
         /// <summary>
+        /// In a filtered scan, the native index of the item under each DicfileItem1 key.
+        /// </summary>
+        private Dictionary<int, int> DicEngineIndex = new Dictionary<int, int>();
+        /// <summary>
         /// Set once the Invalid Path node has been queued, so later files look it up instead of
         /// creating another.
         /// </summary>
@@ -53,6 +57,9 @@ namespace brileDex.client.DataRecovery
         /// next tick then loads the rest in one go.
         /// </summary>
         private bool isSearchFinish = false;
+        /// <summary>
+        /// Milliseconds the scan has run, shown as Time Spent.
+        /// </summary>
         private int SpendTime = 0;
 
         private DataTable dtBaseModeFileInfo;
@@ -298,6 +305,9 @@ namespace brileDex.client.DataRecovery
             {
                 PublicUntility.ParamLists.threadUse.Abort();
             }
+            // Extension numbering starts over, as in a fresh run; ExtensionType was cleared when the
+            // last scan was left.
+            PublicUntility.ParamLists.ExtensionCount = 0;
             PublicUntility.ParamLists.threadUse = new Thread(new ParameterizedThreadStart(this.SearchFile));
             PublicUntility.ParamLists.threadUse.SetApartmentState(ApartmentState.STA);
             PublicUntility.ParamLists.threadUse.Name = "SearchFile";//线程名
@@ -1567,7 +1577,9 @@ namespace brileDex.client.DataRecovery
                 PublicUntility.ParamLists.Second_Left = PublicUntility.ParamLists.returnFullTimes(
                     (int)PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetRemainingTime());
             }
-            PublicUntility.ParamLists.time_spent = PublicUntility.ParamLists.returnFullTimes(SpendTime);
+            // Each tick adds its interval, so the time holds while Pause has the timer stopped.
+            SpendTime += ShowTopPanelInfo_Tick.Interval;
+            PublicUntility.ParamLists.time_spent = PublicUntility.ParamLists.returnFullTimes(SpendTime / 1000);
 
             // Once the status call returns 2, the bar follows how much of the dictionary the UI
             // has loaded, held at 99 until 99 % is in. 500 of 1000 shows 99, 995 of 1000 shows 99
@@ -1591,6 +1603,7 @@ namespace brileDex.client.DataRecovery
             }
             progress_Label.Text = progressBar1.Value + " %";
             Seconds_Left_Label.Text = PublicUntility.ParamLists.Second_Left;
+            time_Spent_Label.Text = PublicUntility.ParamLists.time_spent;
         }
         /// <summary>
         ///  定时把扫描到的文件信息加载到树和列表中
@@ -1699,8 +1712,7 @@ namespace brileDex.client.DataRecovery
                         return;
                     }
                     view = BaseMode_View;
-                    // FILEINDEX holds the dictionary key the row was loaded with, and it is passed
-                    // to the native read as the item index.
+                    // FILEINDEX holds the native index of the row's item, passed to the native read.
                     RecoveryFileCount = ulong.Parse(view.SelectedRows[0].Cells["FILEINDEX"].Value.ToString());
                     FileSize = ulong.Parse(view.SelectedRows[0].Cells["FILEVISSIZE"].Value.ToString());
                     ParentNodeExtensionID = int.Parse(view.SelectedRows[0].Cells["FILEPARENTEXTENSIONID"].Value.ToString());
@@ -2152,7 +2164,7 @@ namespace brileDex.client.DataRecovery
                         // In all-types mode the dictionary key is the native index itself. In
                         // filtered mode only extensions found among the values of
                         // DicCheckFilterFileExtension are kept, keyed by FileCount 1, 2, 3 and so
-                        // on. fileCount still walks every native index.
+                        // on, and DicEngineIndex maps each key to its native index.
                         if (PublicUntility.ParamLists.isSeacrchAllFileType)//如果是已找到的所有文件
                         {
                             PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(itemInfo.extension);
@@ -2165,6 +2177,7 @@ namespace brileDex.client.DataRecovery
                             if (PublicUntility.ParamLists.DicCheckFilterFileExtension.ContainsValue(itemInfo.extension))
                             {
                                 PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(itemInfo.extension);
+                                DicEngineIndex[PublicUntility.ParamLists.FileCount] = fileCount;
                                 PublicUntility.ParamLists.DicfileItem1.Add(PublicUntility.ParamLists.FileCount, itemInfo);
                                 PublicUntility.ParamLists.FileCount++;
                             }
@@ -2600,6 +2613,10 @@ namespace brileDex.client.DataRecovery
             rowFileInfo["CREATETIME"] = PublicUntility.ParamLists.returnfllYearMonthDay(itemInfo.createtime.ToString());
             rowFileInfo["MODIFIEDTIME"] = PublicUntility.ParamLists.returnfllYearMonthDay(itemInfo.modifytime.ToString());
 
+            if (!PublicUntility.ParamLists.isSeacrchAllFileType)
+            {
+                RecoveryFileCount = DicEngineIndex[RecoveryFileCount];
+            }
             // FILEINDEX is the primary key, so a repeated index returns here and the row from
             // NewRow is never added.
             if (dtBaseModeFileInfo.Rows.Find(RecoveryFileCount) != null)
@@ -2668,6 +2685,10 @@ namespace brileDex.client.DataRecovery
         /// </summary>
         private void GetGridViewDataSourceByRawMode(PublicUntility.Recovery_FileItemInfo itemInfo, int RecoveryFileCount, string NodeTag, int ParentNodeExtensionID)
         {
+            if (!PublicUntility.ParamLists.isSeacrchAllFileType)
+            {
+                RecoveryFileCount = DicEngineIndex[RecoveryFileCount];
+            }
             rowFileInfo = dtRAWModeFileInfo.NewRow();
             rowFileInfo["CHECK"] = true;
             if (dtRAWModeFileInfo.Rows.Find(RecoveryFileCount) != null)

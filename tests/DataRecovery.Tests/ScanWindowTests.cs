@@ -49,6 +49,7 @@ namespace DataRecovery.Tests
             MiddleForms.losefileForm = null;
             ParamLists.IsRegist = oldRegist;
             ParamLists.isSeacrchAllFileType = oldAllTypes;
+            ParamLists.DicCheckFilterFileExtension.Clear();
             ParamLists.checkSearchFileIsFinished = oldFinished;
             ParamLists.isSaveScan = oldSaved;
             disks.Dispose();
@@ -289,6 +290,41 @@ namespace DataRecovery.Tests
             Assert.Equal(new long[] { 1 << 20, 6, 4, 0 }, sortBy(size));
             sortBy(View.Columns["colFileImage"].Index);
             Assert.Equal(new long[] { 0, 4, 6, 1 << 20 }, sortBy(size));
+        }
+
+        // Narrowed to png, the scan keeps the fourth item found; its row reads that item's bytes.
+        [Fact]
+        public void FilteredScanRecoversEachFileWithItsOwnBytes()
+        {
+            WriteFiles();
+            ParamLists.isSeacrchAllFileType = false;
+            ParamLists.DicCheckFilterFileExtension.Add(1, "png");
+            Scan(SeachMode_Enum.SearchMode_Deleted);
+
+            string output = Directory.CreateDirectory(Path.Combine(disks.Root, "out")).FullName;
+            using (Recovery recovery = new Recovery(0, output) { rows = Files.Select(), searchMode = SeachMode_Enum.BaseMode })
+            {
+                Assert.Equal(new[] { "Information" }, Answer("No", () => recovery.ShowDialog()));
+            }
+            Assert.Equal(File.ReadAllBytes(C("docs/pics/p.png")), File.ReadAllBytes(Path.Combine(output, "docs/pics/p.png")));
+        }
+
+        // After Back, a second scan with one more extension gives each extension node its own files.
+        [Fact]
+        public void SecondScanListsEachExtensionUnderItsOwnNode()
+        {
+            WriteFiles();
+            Scan(SeachMode_Enum.SearchMode_Deleted);
+            Assert.Equal(new[] { "Warning" }, Answer("No", () => TestUi.Call(window, "Back_Button_Click", null, EventArgs.Empty)));
+            chooseDrive.Dispose();
+            disks.Write("disk0/C/docs/zz.doc", "doc");
+            Scan(SeachMode_Enum.SearchMode_Deleted);
+
+            foreach (TreeNode node in window.FileType_Tree.Nodes.Cast<TreeNode>().SelectMany(group => group.Nodes.Cast<TreeNode>()))
+            {
+                TestUi.Call(window, "FileType_Tree_NodeMouseClick", null, Click(node));
+                Assert.Equal(new[] { node.Text }, Listed("FILEEXTENSION").Distinct());
+            }
         }
 
         [Fact]
