@@ -272,6 +272,11 @@ namespace brileDex.client.DataRecovery
             if (SearchType == SeachMode_Enum.SearchMode_ITunes)
             {
                 Ret = ffPlayer.NativeMethods.doremiSoftITRCScanBackupDeviceByIndex(diskPartIndex);
+                if (Ret != 0)
+                {
+                    MsgBox.Show("Information", "\r\n\r\n\r\n\r\nfailed to scan.", MsgButtons.OK);
+                    return;
+                }
                 iTunes_Data myITunes = new iTunes_Data();
                 myITunes.objForm = this.objMainForm;
                 myITunes.objChooseDrive = this;

@@ -462,10 +462,11 @@ namespace brileDex.client.DataRecovery
         {
             PublicUntility.ParamLists.ExtensionType.Clear();
             int flag = PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySaveProject(FilePath.ToString());
-            PublicUntility.ParamLists.isSaveScan = true;
-            // A save result of 0 is reported as success; any other value as failure.
+            // A save result of 0 is reported as success and marks the scan saved; any other value
+            // is reported as failure, and Save Scan may try again.
             if (flag == 0)
             {
+                PublicUntility.ParamLists.isSaveScan = true;
                 MsgBox.Show("Information", "\r\n\r\n\r\n\r\nSave successfully.", 10);
             }
             else
@@ -1139,10 +1140,11 @@ namespace brileDex.client.DataRecovery
             }
             else
             {
-                // LIKE with a trailing % marks every row whose flattened path starts with this
-                // node's, which takes in every subfolder of the node as well.
-                string NodeFullPath = e.Node.Name.Replace(":", "").Replace("\\", "").Replace(" ", "").Replace("'", "''");
-                DataRow[] rows = dtBaseModeFileInfo.Select("FILESVISPATH  like '" + NodeFullPath + "%'");
+                // LIKE with a trailing \% marks every row whose path lies in this node's folder,
+                // which takes in every subfolder of the node as well, but not a sibling folder
+                // whose name only starts with this one's ("C:\doc\" leaves "C:\docs\" alone).
+                string NodeFullPath = e.Node.Name.Replace("'", "''");
+                DataRow[] rows = dtBaseModeFileInfo.Select("FILESPATH  like '" + NodeFullPath + "\\%'");
                 foreach (DataRow row in rows)
                 {
                     row["FILEISPATH"] = e.Node.Checked;
@@ -1197,22 +1199,22 @@ namespace brileDex.client.DataRecovery
                 {
                     if (BaseMode_View.Rows.Count > 11)
                     {
-                        BaseMode_View.Columns["CREATETIME"].Width = 263;
+                        BaseMode_View.Columns["CREATETIME"].Width = 141;
                     }
                     else
                     {
-                        BaseMode_View.Columns["CREATETIME"].Width = 280;
+                        BaseMode_View.Columns["CREATETIME"].Width = 158;
                     }
                 }
                 else
                 {
                     if (BaseMode_View.Rows.Count > 20)
                     {
-                        BaseMode_View.Columns["CREATETIME"].Width = 263;
+                        BaseMode_View.Columns["CREATETIME"].Width = 141;
                     }
                     else
                     {
-                        BaseMode_View.Columns["CREATETIME"].Width = 280;
+                        BaseMode_View.Columns["CREATETIME"].Width = 158;
                     }
                 }
                 treeNodeCount_Lable.Text = BaseMode_View.Rows.Count + " files of total are in the current node.";
@@ -1506,7 +1508,7 @@ namespace brileDex.client.DataRecovery
                             }
                         }
                         FileType_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
-                        FileType_Tree.SetTreeNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.UnChecked : CheckBoxState.Checked);
+                        FileType_Tree.SetTreeNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                         SetParentandBrotherNodeState(e.Node);
 
                     }
@@ -1619,7 +1621,11 @@ namespace brileDex.client.DataRecovery
                 if (!isSearchFinish)
                 {
                     Dictionary<int, PublicUntility.Recovery_FileItemInfo> BaseDicFileItemInfo = PublicUntility.ParamLists.DicfileItem1;
-                    this.LoadBaseModeItemInfo(BaseDicFileItemInfo);   //性能差的主要代码
+                    // The worker adds to the dictionary under the same lock.
+                    lock (BaseDicFileItemInfo)
+                    {
+                        this.LoadBaseModeItemInfo(BaseDicFileItemInfo);   //性能差的主要代码
+                    }
                     BaseMode_Tick.Enabled = true;
                 }
                 else
@@ -1636,11 +1642,14 @@ namespace brileDex.client.DataRecovery
         {
             try
             {
-                BaseMode_Tick.Enabled = false;
+                RawMode_Tick.Enabled = false;
                 if (!isSearchFinish)
                 {
                     Dictionary<int, PublicUntility.Recovery_FileItemInfo> BaseDicFileItemInfo = PublicUntility.ParamLists.DicfileItem1;
-                    this.LoadRawModeItemInfo(BaseDicFileItemInfo);
+                    lock (BaseDicFileItemInfo)
+                    {
+                        this.LoadRawModeItemInfo(BaseDicFileItemInfo);
+                    }
                     RawMode_Tick.Enabled = true;
                 }
                 else
@@ -1758,6 +1767,7 @@ namespace brileDex.client.DataRecovery
                     PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySaveItemBuffer(RecoveryFileCount, pbuff, (int)FileSize, 0);
                     byte[] bytePic = new byte[FileSize];
                     Marshal.Copy(pbuff, bytePic, 0, bytePic.Length);
+                    Marshal.FreeHGlobal(pbuff);
 
                     using (MemoryStream ss = new MemoryStream())
                     {
@@ -1804,6 +1814,7 @@ namespace brileDex.client.DataRecovery
                     PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySaveItemBuffer(RecoveryFileCount, pbuff, (int)FileSize, 0);
                     byte[] bytePic = new byte[FileSize];
                     Marshal.Copy(pbuff, bytePic, 0, bytePic.Length);
+                    Marshal.FreeHGlobal(pbuff);
                     // ms holds the previous image preview's bytes until the next image preview
                     // replaces it.
                     if (ms != null)
@@ -2168,7 +2179,10 @@ namespace brileDex.client.DataRecovery
                         if (PublicUntility.ParamLists.isSeacrchAllFileType)//如果是已找到的所有文件
                         {
                             PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(itemInfo.extension);
-                            PublicUntility.ParamLists.DicfileItem1.Add(fileCount, itemInfo);
+                            lock (PublicUntility.ParamLists.DicfileItem1)
+                            {
+                                PublicUntility.ParamLists.DicfileItem1.Add(fileCount, itemInfo);
+                            }
                             fileCount++;
                             PublicUntility.ParamLists.FileCount = fileCount;
                         }
@@ -2177,8 +2191,11 @@ namespace brileDex.client.DataRecovery
                             if (PublicUntility.ParamLists.DicCheckFilterFileExtension.ContainsValue(itemInfo.extension))
                             {
                                 PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(itemInfo.extension);
-                                DicEngineIndex[PublicUntility.ParamLists.FileCount] = fileCount;
-                                PublicUntility.ParamLists.DicfileItem1.Add(PublicUntility.ParamLists.FileCount, itemInfo);
+                                lock (PublicUntility.ParamLists.DicfileItem1)
+                                {
+                                    DicEngineIndex[PublicUntility.ParamLists.FileCount] = fileCount;
+                                    PublicUntility.ParamLists.DicfileItem1.Add(PublicUntility.ParamLists.FileCount, itemInfo);
+                                }
                                 PublicUntility.ParamLists.FileCount++;
                             }
                             fileCount++;
@@ -2653,7 +2670,7 @@ namespace brileDex.client.DataRecovery
             //isCheck为假则说明有，循环判断是否有相同后缀
             isCheck = true;
             // FILEEXTENSIONID comes from ExtensionType. An extension already listed reuses its
-            // key; otherwise it is added there and the row takes ExtensionCount.
+            // key; otherwise it is added there and the row takes the key it was added under.
             foreach (int key in PublicUntility.ParamLists.ExtensionType.Keys)
             {
                 if (PublicUntility.ParamLists.ExtensionType[key].ToString() == extension)
@@ -2675,7 +2692,7 @@ namespace brileDex.client.DataRecovery
                     PublicUntility.ParamLists.ExtensionType.Add(PublicUntility.ParamLists.ExtensionType.Keys.Last() + 1, itemInfo.extension);
                 }
                 PublicUntility.ParamLists.ExtensionCount = PublicUntility.ParamLists.ExtensionType.Count + 1;
-                rowFileInfo["FILEEXTENSIONID"] = PublicUntility.ParamLists.ExtensionCount;
+                rowFileInfo["FILEEXTENSIONID"] = PublicUntility.ParamLists.ExtensionType.Keys.Last();
                 dtBaseModeFileInfo.Rows.Add(rowFileInfo);
             }
         }

@@ -332,11 +332,12 @@ namespace brileDex.client.DataRecovery
                             // "ab\dir\x" this keeps "\dir\".
                             path = SaveFilePath + item["FILESPATH"].ToString().Substring(2, item["FILESPATH"].ToString().Length - 3);
 
-                            // If a file already has the folder's name, a trailing "." is added so
-                            // the directory can still be created beside it.
+                            // If a file already has the folder's name, a trailing "_" is added so
+                            // the directory can still be created beside it. (Windows drops a
+                            // trailing ".", which would name the file again.)
                             if (File.Exists(path))
                             {
-                                path += ".";
+                                path += "_";
                             }
 
                             if (!Directory.Exists(path))
@@ -349,6 +350,7 @@ namespace brileDex.client.DataRecovery
                             //把文件导出到目标路径
                             pFilePath = Marshal.StringToHGlobalUni(ParamLists.TrimString(path, Encoding.Unicode.GetByteCount(path)));
                             ffPlayer.NativeMethods.doremisDrcoverySaveItemFile((ulong)item["FILEINDEX"], pFilePath);
+                            Marshal.FreeHGlobal(pFilePath);
 
                             FileCount++;
                             // The 100 ms pause after each file leaves the timer time to show
@@ -380,6 +382,7 @@ namespace brileDex.client.DataRecovery
                             {
                                 pFilePath = Marshal.StringToHGlobalUni(ParamLists.TrimString(path, Encoding.Unicode.GetByteCount(path)));
                                 ffPlayer.NativeMethods.doremisDrcoverySaveItemFile((ulong)item["FILEINDEX"], pFilePath);
+                                Marshal.FreeHGlobal(pFilePath);
 
                                 FileCount++;
                                 Thread.Sleep(100);
@@ -445,28 +448,30 @@ namespace brileDex.client.DataRecovery
                                     {
                                         PicGroupItem pgi = lstImageData[num];
                                         // The image is loaded from the source path and disposed
-                                        // after saving. The source file stays locked while the
-                                        // image is open.
-                                        Image img = Image.FromFile(pgi.FilePath);
-
-                                        if (File.Exists(Path.Combine(path, "Recovery Image", ParamLists.dealWithPath(pgi.ImageName))))
+                                        // after saving, also when the save throws. The source file
+                                        // stays locked while the image is open.
+                                        using (Image img = Image.FromFile(pgi.FilePath))
                                         {
-                                            // On a name clash "(j)" goes before the last dot, so
-                                            // "a.jpg" becomes "a(1).jpg". j is shared by the whole
-                                            // list and never resets. The insert index comes from
-                                            // the raw ImageName, not the dealt-with one.
-                                            String newPath = ParamLists.dealWithPath(pgi.ImageName).Insert(pgi.ImageName.LastIndexOf('.'), "(" + j + ")");
-                                            j++;
-                                            img.Save(Path.Combine(path, "Recovery Image", newPath));
+                                            if (File.Exists(Path.Combine(path, "Recovery Image", ParamLists.dealWithPath(pgi.ImageName))))
+                                            {
+                                                // On a name clash "(j)" goes before the last dot, so
+                                                // "a.jpg" becomes "a(1).jpg", or at the end of a name
+                                                // without one. j is shared by the whole list and never
+                                                // resets.
+                                                String newPath = ParamLists.dealWithPath(pgi.ImageName);
+                                                int dot = newPath.LastIndexOf('.');
+                                                newPath = newPath.Insert(dot < 0 ? newPath.Length : dot, "(" + j + ")");
+                                                j++;
+                                                img.Save(Path.Combine(path, "Recovery Image", newPath));
+                                            }
+                                            else
+                                            {
+                                                img.Save(Path.Combine(path, "Recovery Image", ParamLists.dealWithPath(pgi.ImageName)));
+                                            }
                                         }
-                                        else
-                                        {
-                                            img.Save(Path.Combine(path, "Recovery Image", ParamLists.dealWithPath(pgi.ImageName)));
-                                        }                                        
                                         FileCount++;
                                         FileFactCount++;
                                         ParamLists.ExportFileName = pgi.ImageName;
-                                        img.Dispose();
                                         Thread.Sleep(100);
                                     }
 
@@ -478,6 +483,10 @@ namespace brileDex.client.DataRecovery
                 // SetTickEnable runs only when the export ends without an exception. After a
                 // failure the form keeps its buttons and the timer keeps running.
                 this.SetTickEnable();
+            }
+            catch (ThreadAbortException)
+            {
+                // Stop cancelled the recovery.
             }
             catch (System.Exception ex1)
             {
@@ -555,8 +564,10 @@ namespace brileDex.client.DataRecovery
                     t.Suspend();
                     if (MsgBox.Show("Warning", "\r\n\r\n\r\nDo you want to cancel the recovery?" + Environment.NewLine + "\rIf so, the selected files will not be recovered.", 9))
                     {
-                        // The suspended thread is never resumed here. It is a background thread,
-                        // so it does not keep the process alive.
+                        // The worker is resumed only to be ended, so it holds no lock once the
+                        // form is gone.
+                        t.Resume();
+                        t.Abort();
                         this.Dispose();
                         this.Close();          
                     }

@@ -395,7 +395,11 @@ namespace brileDex.client.DataRecovery
 
                         // Thumbnails are fitted into 110x73 inside a 135x108 item. RecoveryCount
                         // then counts loaded images against the bar maximum set in Load.
-                        PicGroupItem picItem = new PicGroupItem(0, (Image)ThumbAsJPG(Image.FromFile(path), 110, 73), 135, 108, path, imgName, true, false);
+                        PicGroupItem picItem;
+                        using (Image sourceImage = Image.FromFile(path))
+                        {
+                            picItem = new PicGroupItem(0, (Image)ThumbAsJPG(sourceImage, 110, 73), 135, 108, path, imgName, true, false);
+                        }
                         DicmImage_PicGroup.AddSubItem(picItem);
                         DicmImage_PicGroup.NextSelectSubItem = picItem;
                         ParamLists.RecoveryCount++;
@@ -456,6 +460,9 @@ namespace brileDex.client.DataRecovery
                 try
                 {
                     ABPerson abPerson = (ABPerson)Marshal.PtrToStructure(PtrabPerson, typeof(ABPerson));
+                    // The list moves on before the fields are read, so a contact whose read throws
+                    // is skipped and the loop goes to the next one.
+                    PtrabPerson = abPerson.NextPerson;
                     DataRow dr = dtABPerson.NewRow();
                     dr["FirstName"] = ParamLists.GetStringByIntPtr(abPerson.PersonFirstName);
                     dr["LastName"] = ParamLists.GetStringByIntPtr(abPerson.PersonLastName);
@@ -478,7 +485,6 @@ namespace brileDex.client.DataRecovery
                     dr["Note"] = ParamLists.GetStringByIntPtr(abPerson.PersonNote);
                     dr["Organization"] = ParamLists.GetStringByIntPtr(abPerson.PersonOrganzation);
                     dr["Department"] = ParamLists.GetStringByIntPtr(abPerson.PersonDepartment);
-                    PtrabPerson = abPerson.NextPerson;
                     dtABPerson.Rows.Add(dr);
                     ABPersonCount++;
                 }
@@ -499,6 +505,7 @@ namespace brileDex.client.DataRecovery
                 try
                 {
                     SMessage pSMessage = (SMessage)Marshal.PtrToStructure(PtrSMessage, typeof(SMessage));
+                    PtrSMessage = pSMessage.NextSmessage;
                     DataRow dr = dtSMessage.NewRow();
                     boxNumber = ParamLists.GetStringByIntPtr(pSMessage.Address);
                     for (int i = 0; i < dtABPerson.Rows.Count; i++)
@@ -529,9 +536,8 @@ namespace brileDex.client.DataRecovery
                     // Only the exact string "2" is shown as Received. Any other value, including
                     // an empty one, is shown as Send.
                     dr["Flag"] = ParamLists.GetStringByIntPtr(pSMessage.SMessageFlags) == "2" ? "Received" : "Send";
-                    PtrSMessage = pSMessage.NextSmessage;
                     dtSMessage.Rows.Add(dr);
-                    NotesCount++;
+                    SMessageCount++;
                 }
                 catch
                 {
@@ -554,13 +560,13 @@ namespace brileDex.client.DataRecovery
                 try
                 {
                     Notes pNotes = (Notes)Marshal.PtrToStructure(PtrNotes, typeof(Notes));
+                    PtrNotes = pNotes.NextNotes;
                     DataRow dr = dtNote.NewRow();
                     dr["Title"] = ParamLists.GetStringByIntPtr(pNotes.Title);
                     dr["Text"] = ParamLists.GetStringByIntPtr(pNotes.Text);
                     dr["CreateDate"] = ParamLists.returnfllYearMonthDay(ParamLists.GetStringByIntPtr(pNotes.Createdate));
                     dr["ModifyDate"] = ParamLists.returnfllYearMonthDay(ParamLists.GetStringByIntPtr(pNotes.Modifdate));
                     dr["Author"] = ParamLists.GetStringByIntPtr(pNotes.Author);
-                    PtrNotes = pNotes.NextNotes;
                     dtNote.Rows.Add(dr);
                     NotesCount++;
                 }
@@ -635,6 +641,10 @@ namespace brileDex.client.DataRecovery
                     return;
                 }
             }
+            // The loaders are ended first, so none of them reaches this form once it is disposed.
+            t1.Abort();
+            t2.Abort();
+            t3.Abort();
             // Setting isClickBox stops iTunes_Data_FormClosing from asking about quitting. Home
             // returns to objForm and disposes both this form and objChooseDrive.
             isClickBox = true;
@@ -652,6 +662,9 @@ namespace brileDex.client.DataRecovery
                     return;
                 }
             }
+            t1.Abort();
+            t2.Abort();
+            t3.Abort();
             // Back keeps objChooseDrive alive and disposes only this form.
             objChooseDrive.Show();
             isClickBox = true;
@@ -829,12 +842,14 @@ namespace brileDex.client.DataRecovery
                                 try
                                 {
                                     PicGroupItem picItemt = listImage[j];
-                                    // Image.FromFile keeps the source file open until Dispose.
-                                    Image sourceImage = Image.FromFile(picItemt.FilePath);
-                                    sourceImage.Save(ParamLists.RecoveryPath + "\\Recovery Image\\" + picItemt.ImageName);
-                                    ParamLists.RecoveryCount++;
-                                    ParamLists.ExportFileName = picItemt.ImageName;
-                                    sourceImage.Dispose();
+                                    // Image.FromFile keeps the source file open until Dispose, which
+                                    // the using block runs even when the save fails.
+                                    using (Image sourceImage = Image.FromFile(picItemt.FilePath))
+                                    {
+                                        sourceImage.Save(ParamLists.RecoveryPath + "\\Recovery Image\\" + picItemt.ImageName);
+                                        ParamLists.RecoveryCount++;
+                                        ParamLists.ExportFileName = picItemt.ImageName;
+                                    }
                                 }
                                 catch
                                 {
@@ -897,6 +912,8 @@ namespace brileDex.client.DataRecovery
                     Notes_ViewControl.Visible = false;
                     SMessage_ViewControl.Visible = false;
                     Person_ViewControl.Visible = false;
+                    // Taken off first, so repeated clicks leave one handler and a notch scrolls once.
+                    this.ITunes_TreeView.MouseWheel -= new MouseEventHandler(DicmImage_MouseWheel);
                     this.ITunes_TreeView.MouseWheel += new MouseEventHandler(DicmImage_MouseWheel);
                     if (DicmImage_PicGroup != null)
                     {
@@ -1037,9 +1054,9 @@ namespace brileDex.client.DataRecovery
         {
             if (t1 != null)
             {
-                // Only the image thread is paused. The contacts, messages and notes threads keep
+                // Only the image thread is ended. The contacts, messages and notes threads keep
                 // loading.
-                t1.Suspend();
+                t1.Abort();
                 timer1.Stop();
                 SetPanelVisable(ShowProgress_Panel, false, true);
                 MiddleForms.isFinish = true;

@@ -51,7 +51,7 @@ namespace DataRecovery.Tests
             store.Dispose();
         }
 
-        private void Open()
+        private void Open(bool finish = true)
         {
             chooseDrive = new ChooseDrive(SeachMode_Enum.SearchMode_ITunes) { objMainForm = main };
             TestUi.Call(chooseDrive, "ChooseDrive_Load", chooseDrive, EventArgs.Empty);
@@ -60,6 +60,14 @@ namespace DataRecovery.Tests
             TestUi.Call(chooseDrive, "Drive_Tree_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(drives.SelectedNode, MouseButtons.Left, 1, 0, 0));
             TestUi.Call(chooseDrive, "Search_Button_Click", null, EventArgs.Empty);
             window = Application.OpenForms.OfType<iTunes_Data>().Single();
+            for (int i = 0; i < 1000 && TestUi.Get<Thread>(window, "t3") == null; i++)
+            {
+                Application.DoEvents();
+            }
+            if (!finish)
+            {
+                return;
+            }
             DataTable messages = TestUi.Get<DataTable>(window, "dtSMessage");
             DataTable notes = TestUi.Get<DataTable>(window, "dtNote");
             for (int i = 0; i < 1000 && !(MiddleForms.isFinish && messages.Rows.Count == 3 && notes.Rows.Count == 1); i++)
@@ -101,6 +109,42 @@ namespace DataRecovery.Tests
             Assert.Equal(new[] { "Ann Lee Received", "Bob Kim Send", "  Received" },
                 messages.Rows.Cast<DataRow>().Select(r => r["FirstName"] + " " + r["LastName"] + " " + r["Flag"]));
             Assert.Equal("2026-12-03 12:00:00", messages.Rows[0]["Date"]);
+        }
+
+        // Stop ends the photo loader, and Home the loaders still at work, so none of them waits
+        // on or reaches the window once it is gone.
+        [Fact]
+        public void StopAndHomeWhileLoadingEndTheLoaders()
+        {
+            Open(false);
+            Thread photos = TestUi.Get<Thread>(window, "t1"), people = TestUi.Get<Thread>(window, "t2");
+            Assert.True(photos.IsAlive && people.IsAlive);
+            TestUi.Call(window, "Stop_Button_Click", null, EventArgs.Empty);
+            Assert.True(photos.Join(5000));
+            TestUi.Call(window, "Home_Button_Click", null, EventArgs.Empty);
+            Assert.True(people.Join(5000));
+        }
+
+        // However often the photo node is clicked, one wheel notch over the tree scrolls the
+        // photos one notch.
+        [Fact]
+        public void OneWheelNotchScrollsThePhotosOnce()
+        {
+            using (Bitmap picture = new Bitmap(8, 6))
+            {
+                for (int i = 0; i < 40; i++)
+                {
+                    picture.Save(Path.Combine(store.Root, "phone", "p" + i + ".png"), ImageFormat.Png);
+                }
+            }
+            Open();
+            ClickNode("Photo&Video");
+            ClickNode("Photo&Video");
+            ClickNode("Photo&Video");
+            PicGroup photos = TestUi.Get<PicGroup>(window, "DicmImage_PicGroup");
+            Point inPhotos = window.PointToClient(photos.PointToScreen(new Point(photos.Width / 2, photos.Height / 2)));
+            TestUi.Call(TestUi.Get<TreeView>(window, "ITunes_TreeView"), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, inPhotos.X, inPhotos.Y, -120));
+            Assert.Equal(120, photos.VerticalScroll.Value);
         }
 
         [Fact]

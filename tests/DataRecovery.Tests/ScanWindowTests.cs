@@ -171,21 +171,38 @@ namespace DataRecovery.Tests
         public void DeletedFileScanListsEachFileOnceUnderItsFolder()
         {
             WriteFiles();
+            disks.Write("disk0/C/$other/E/x/y.txt", "other too\n");
             Scan(SeachMode_Enum.SearchMode_Deleted);
 
             DataRow[] rows = Files.Select();
-            Assert.Equal(7, rows.Select(r => r["FILEINDEX"]).Distinct().Count());
-            Assert.Equal(new[] { "Empty.txt", "o.txt", "p.png", "readme.txt", "sparse.dat", "tool.xyz", "x.txt" }, Sorted(rows.Select(r => r["FILESNAME"])));
+            Assert.Equal(8, rows.Select(r => r["FILEINDEX"]).Distinct().Count());
+            Assert.Equal(new[] { "Empty.txt", "o.txt", "p.png", "readme.txt", "sparse.dat", "tool.xyz", "x.txt", "y.txt" }, Sorted(rows.Select(r => r["FILESNAME"])));
             Dictionary<object, object> status = rows.ToDictionary(r => r["FILESNAME"], r => r["STATUS"]);
             Assert.Equal(new object[] { "Good", "Bad", "Poor", "Good" }, new[] { status["readme.txt"], status["Empty.txt"], status["sparse.dat"], status["x.txt"] });
             long total = Directory.GetFiles(C(""), "*", SearchOption.AllDirectories).Sum(f => new FileInfo(f).Length);
-            Assert.Equal("File(s) Found:" + ParamLists.GetFileSizeString(total) + " in 7 file(s)", Get<Label>("Total_Label").Text);
+            Assert.Equal("File(s) Found:" + ParamLists.GetFileSizeString(total) + " in 8 file(s)", Get<Label>("Total_Label").Text);
 
             Assert.Equal("C:[Invalid Path[Incomplete Path[E:[x]],Missing Path],docs[pics]]", Dump(window.Path_Tree.Nodes[0]));
             const string inNode = " files of total are in the current node.";
             Assert.Equal("Empty.txt,readme.txt,sparse.dat,tool.xyz / 4" + inNode, ClickPath(PathNode("docs")));
             Assert.Equal("o.txt / 1" + inNode, ClickPath(PathNode("Invalid Path", "Missing Path")));
-            Assert.Equal("x.txt / 1" + inNode, ClickPath(PathNode("Invalid Path", "Incomplete Path", "E:", "x")));
+            Assert.Equal("x.txt,y.txt / 2" + inNode, ClickPath(PathNode("Invalid Path", "Incomplete Path", "E:", "x")));
+        }
+
+        // A folder's box marks its files and its subfolders' files, not those of a sibling whose
+        // name starts the same.
+        [Fact]
+        public void PathTreeBoxMarksTheFoldersFilesOnly()
+        {
+            WriteFiles();
+            disks.Write("disk0/C/doc/d.txt", "d");
+            Scan(SeachMode_Enum.SearchMode_Deleted);
+            Func<string> unmarked = () => string.Join(",", Sorted(Files.Select("FILEISPATH = 'False'").Select(r => r["FILESNAME"])));
+
+            TestUi.Call(window.Path_Tree, "ClickCheckBox", PathNode("doc"));
+            Assert.Equal("d.txt", unmarked());
+            TestUi.Call(window.Path_Tree, "ClickCheckBox", PathNode("docs"));
+            Assert.Equal("Empty.txt,d.txt,p.png,readme.txt,sparse.dat,tool.xyz", unmarked());
         }
 
         // The first extension the type tree sees pages like any other: NodeCount files a page.
@@ -309,6 +326,25 @@ namespace DataRecovery.Tests
             Assert.Equal(File.ReadAllBytes(C("docs/pics/p.png")), File.ReadAllBytes(Path.Combine(output, "docs/pics/p.png")));
         }
 
+        // A file of the folder's name in the target stays; the folder beside it gets a name that
+        // Windows keeps (it drops a trailing dot).
+        [Fact]
+        public void RecoveryBesideAFileOfTheFoldersName()
+        {
+            WriteFiles();
+            Scan(SeachMode_Enum.SearchMode_Deleted);
+            string output = Directory.CreateDirectory(Path.Combine(disks.Root, "out", "docs")).Parent.FullName;
+            File.WriteAllText(Path.Combine(output, "docs", "pics"), "kept");
+            using (Recovery recovery = new Recovery(0, output) { rows = Files.Select("FILESNAME = 'p.png'"), searchMode = SeachMode_Enum.BaseMode })
+            {
+                Assert.Equal(new[] { "Information" }, Answer("No", () => recovery.ShowDialog()));
+            }
+            Assert.Equal("kept", File.ReadAllText(Path.Combine(output, "docs", "pics")));
+            string recovered = Directory.GetFiles(output, "p.png", SearchOption.AllDirectories).Single();
+            Assert.False(Path.GetDirectoryName(recovered).EndsWith("."), recovered);
+            Assert.Equal(File.ReadAllBytes(C("docs/pics/p.png")), File.ReadAllBytes(recovered));
+        }
+
         // After Back, a second scan with one more extension gives each extension node its own files.
         [Fact]
         public void SecondScanListsEachExtensionUnderItsOwnNode()
@@ -334,13 +370,17 @@ namespace DataRecovery.Tests
             Scan(SeachMode_Enum.SearchMode_Deleted);
             string project = Path.Combine(disks.Root, "scan.DataRecoveryProj");
 
-            // What the save dialog's OK runs, on its own thread as there.
-            Thread save = new Thread(path => TestUi.Call(window, "InvokeSaveProject", path));
-            Assert.Equal(new[] { "Information" }, Answer("OK", () =>
+            // What the save dialog's OK runs, on its own thread as there. A save the engine
+            // refuses leaves the scan unsaved.
+            Func<string, List<string>> save = path => Answer("OK", () =>
             {
-                save.Start(project);
-                Pump(() => !save.IsAlive, 10000);
-            }));
+                Thread saving = new Thread(p => TestUi.Call(window, "InvokeSaveProject", p));
+                saving.Start(path);
+                Pump(() => !saving.IsAlive, 10000);
+            });
+            Assert.Equal(new[] { "Warning" }, save(Path.Combine(disks.Root, "missing", "scan.DataRecoveryProj")));
+            Assert.False(ParamLists.isSaveScan);
+            Assert.Equal(new[] { "Information" }, save(project));
             Assert.True(ParamLists.isSaveScan);
             Assert.Equal(Sorted(Files.Select().Select(r => r["FILESNAME"])), Sorted(File.ReadAllLines(project).Select(l => l.Split('\t')[2])));
 
