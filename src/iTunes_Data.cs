@@ -281,7 +281,8 @@ namespace brileDex.client.DataRecovery
                 newImage = OriginImage.GetThumbnailImage(newWidth, newHeight, callb, IntPtr.Zero);
                 return (Bitmap)newImage;
             }
-            catch (Exception e)
+            // Stop, Home and Back end the photo loader with Thread.Abort, which is not shown here.
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 MessageBox.Show(e.ToString());
                 return null;
