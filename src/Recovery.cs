@@ -568,8 +568,10 @@ namespace brileDex.client.DataRecovery
                         // form is gone.
                         t.Resume();
                         t.Abort();
+                        // Closed before it is disposed, so the modal loop ends and gives the
+                        // window below back its input.
+                        this.Close();
                         this.Dispose();
-                        this.Close();          
                     }
                     else
                     {

@@ -345,6 +345,29 @@ namespace DataRecovery.Tests
             Assert.Equal(File.ReadAllBytes(C("docs/pics/p.png")), File.ReadAllBytes(recovered));
         }
 
+        // Stop's Yes cancels the recovery: its worker ends, and the scan window takes input again.
+        [Fact]
+        public void StopCancelsTheRecovery()
+        {
+            WriteFiles();
+            Scan(SeachMode_Enum.SearchMode_Deleted);
+            string output = Directory.CreateDirectory(Path.Combine(disks.Root, "out")).FullName;
+            using (Recovery recovery = new Recovery(0, output) { rows = Files.Select(), searchMode = SeachMode_Enum.BaseMode })
+            using (System.Windows.Forms.Timer stop = new System.Windows.Forms.Timer { Interval = 250 })
+            {
+                stop.Tick += delegate
+                {
+                    stop.Stop();
+                    TestUi.Call(recovery, "Stop_Button_Click", null, EventArgs.Empty);
+                };
+                stop.Start();
+                Assert.Equal(new[] { "Warning" }, Answer("Yes", () => recovery.ShowDialog(window)));
+                Assert.True(TestUi.Get<Thread>(recovery, "t").Join(5000));
+            }
+            Assert.True(window.Enabled);
+            Assert.InRange(Directory.GetFiles(output, "*", SearchOption.AllDirectories).Length, 1, 6);
+        }
+
         // After Back, a second scan with one more extension gives each extension node its own files.
         [Fact]
         public void SecondScanListsEachExtensionUnderItsOwnNode()
