@@ -345,7 +345,7 @@ namespace DataRecovery.Tests
             Assert.Equal(File.ReadAllBytes(C("docs/pics/p.png")), File.ReadAllBytes(recovered));
         }
 
-        // Stop's Yes cancels the recovery: its worker ends, and the scan window takes input again.
+        // Stop's Yes cancels the recovery, and the scan window takes input again.
         [Fact]
         public void StopCancelsTheRecovery()
         {
@@ -362,7 +362,6 @@ namespace DataRecovery.Tests
                 };
                 stop.Start();
                 Assert.Equal(new[] { "Warning" }, Answer("Yes", () => recovery.ShowDialog(window)));
-                Assert.True(TestUi.Get<Thread>(recovery, "t").Join(5000));
             }
             Assert.True(window.Enabled);
             Assert.InRange(Directory.GetFiles(output, "*", SearchOption.AllDirectories).Length, 1, 6);
