@@ -42,14 +42,14 @@ namespace brileDex.client.DataRecovery
             this.AHomePage = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.HomeEmail = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.WorkEmail = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.EMail = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.OtherEmail = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ADepartment = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.AOrganization = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.BirthDay = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Group = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Note = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Notes_ViewControl = new doremi.Controls.viewControl();
-            this.Text = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NoteText = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CreateDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ModifyDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Author = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -181,7 +181,7 @@ namespace brileDex.client.DataRecovery
             this.AHomePage,
             this.HomeEmail,
             this.WorkEmail,
-            this.EMail,
+            this.OtherEmail,
             this.ADepartment,
             this.AOrganization,
             this.BirthDay,
@@ -292,13 +292,13 @@ namespace brileDex.client.DataRecovery
             this.WorkEmail.Name = "WorkEmail";
             this.WorkEmail.ReadOnly = true;
             // 
-            // EMail
+            // OtherEmail
             // 
-            this.EMail.DataPropertyName = "OtherEmail";
-            this.EMail.HeaderText = "Other Email";
-            this.EMail.Name = "EMail";
-            this.EMail.ReadOnly = true;
-            this.EMail.Visible = false;
+            this.OtherEmail.DataPropertyName = "OtherEmail";
+            this.OtherEmail.HeaderText = "Other Email";
+            this.OtherEmail.Name = "OtherEmail";
+            this.OtherEmail.ReadOnly = true;
+            this.OtherEmail.Visible = false;
             // 
             // ADepartment
             // 
@@ -351,7 +351,7 @@ namespace brileDex.client.DataRecovery
             this.Notes_ViewControl.ColumnHeaderColor2 = System.Drawing.Color.FromArgb(212, 208, 200);
             this.Notes_ViewControl.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.Notes_ViewControl.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.Text,
+            this.NoteText,
             this.CreateDate,
             this.ModifyDate,
             this.Author,
@@ -383,13 +383,13 @@ namespace brileDex.client.DataRecovery
             this.Notes_ViewControl.TabIndex = 3;
             this.Notes_ViewControl.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.Notes_ViewControl_DataBindingComplete);
             // 
-            // Text
+            // NoteText
             // 
-            this.Text.DataPropertyName = "Text";
-            this.Text.HeaderText = "Text";
-            this.Text.Name = "Text";
-            this.Text.ReadOnly = true;
-            this.Text.Width = 400;
+            this.NoteText.DataPropertyName = "Text";
+            this.NoteText.HeaderText = "Text";
+            this.NoteText.Name = "NoteText";
+            this.NoteText.ReadOnly = true;
+            this.NoteText.Width = 400;
             // 
             // CreateDate
             // 
@@ -720,9 +720,9 @@ namespace brileDex.client.DataRecovery
             this.ITunes_TreeView.Size = new System.Drawing.Size(77, 472);
             this.ITunes_TreeView.TabIndex = 30;
             this.ITunes_TreeView.TreeNodeFileCount = 1;
-            this.ITunes_TreeView.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeView1_BeforeSelect);
+            this.ITunes_TreeView.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.ITunes_TreeView_BeforeSelect);
             this.ITunes_TreeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.ITunes_TreeView_NodeMouseClick);
-            this.ITunes_TreeView.Leave += new System.EventHandler(this.treeView1_Leave);
+            this.ITunes_TreeView.Leave += new System.EventHandler(this.ITunes_TreeView_Leave);
             // 
             // ShowView_Panel
             // 
@@ -844,8 +844,8 @@ namespace brileDex.client.DataRecovery
             this.Name = "iTunes_Data";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.iTunes_Data_FormClosing);
-            this.Load += new System.EventHandler(this.ITunesDataRecovery_Load);
-            this.Shown += new System.EventHandler(this.ITunesDataRecovery_Shown);
+            this.Load += new System.EventHandler(this.iTunes_Data_Load);
+            this.Shown += new System.EventHandler(this.iTunes_Data_Shown);
             this.Controls.SetChildIndex(this.pic_main, 0);
             this.Controls.SetChildIndex(this.Home_Button, 0);
             this.Controls.SetChildIndex(this.Back_Button, 0);
@@ -904,7 +904,7 @@ namespace brileDex.client.DataRecovery
         private System.Windows.Forms.Panel ShowView_Panel;
         private System.Windows.Forms.Panel ShowData_Panel;
         private System.Windows.Forms.Label CopyRight_Label;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Text;
+        private System.Windows.Forms.DataGridViewTextBoxColumn NoteText;
         private System.Windows.Forms.DataGridViewTextBoxColumn CreateDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn ModifyDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn Author;
@@ -922,7 +922,7 @@ namespace brileDex.client.DataRecovery
         private System.Windows.Forms.DataGridViewTextBoxColumn AHomePage;
         private System.Windows.Forms.DataGridViewTextBoxColumn HomeEmail;
         private System.Windows.Forms.DataGridViewTextBoxColumn WorkEmail;
-        private System.Windows.Forms.DataGridViewTextBoxColumn EMail;
+        private System.Windows.Forms.DataGridViewTextBoxColumn OtherEmail;
         private System.Windows.Forms.DataGridViewTextBoxColumn ADepartment;
         private System.Windows.Forms.DataGridViewTextBoxColumn AOrganization;
         private System.Windows.Forms.DataGridViewTextBoxColumn BirthDay;

@@ -25,9 +25,9 @@ namespace brileDex.client.DataRecovery
         private int ABPersonCount;
         private int SMessageCount;
         private int ScrollWidth;
-        private Thread t1;
-        private Thread t2;
-        private Thread t3;
+        private Thread imageThread;
+        private Thread personThread;
+        private Thread notesThread;
         private Point mouseOffset;
         private bool isMouseDown;
         private bool isClickBox;
@@ -159,7 +159,7 @@ namespace brileDex.client.DataRecovery
         /// Columns are added in Load, before Shown starts the threads that add rows, because every
         /// row is written by column name.
         /// </summary>
-        private void ITunesDataRecovery_Load(object sender, EventArgs e)
+        private void iTunes_Data_Load(object sender, EventArgs e)
         {
             #region 联系人
             dtABPerson.Columns.Add(colAFirstName);
@@ -211,8 +211,8 @@ namespace brileDex.client.DataRecovery
             toolTip.InitialDelay = 500;
             toolTip.ReshowDelay = 200;
             toolTip.ShowAlways = true;
-            IntPtr ptrsum = IntPtr.Zero;
-            NativeMethods.doremiSoftITRCGetDICMImage(ref PtrDicmImage, ref ptrsum);
+            IntPtr imageTotal = IntPtr.Zero;
+            NativeMethods.doremiSoftITRCGetDICMImage(ref PtrDicmImage, ref imageTotal);
             if (PtrDicmImage != IntPtr.Zero)
             {
                 // The tag numbers must match the switches in ITunes_TreeView_NodeMouseClick and
@@ -238,9 +238,9 @@ namespace brileDex.client.DataRecovery
             {
                 ITunes_TreeView.AddTreeNode(ITunes_TreeView.Nodes, "", "Messages|1|1", 0, true);
             }
-            // The image call returns the item total through the pointer-sized ptrsum rather than a
+            // The image call returns the item total through the pointer-sized imageTotal rather than a
             // list, and that total becomes the bar maximum that RecoveryCount counts up to.
-            progressBar1.MaxValue = Convert.ToInt32(ptrsum.ToInt32());
+            progressBar1.MaxValue = imageTotal.ToInt32();
 
         }
         #endregion
@@ -250,7 +250,7 @@ namespace brileDex.client.DataRecovery
         /// <param name="DestHeight">缩略图高度</param> 
         /// <param name="isTile">生成的缩略图是否平铺原图</param> 
         /// <returns>缩略图Image对像</returns> 
-        public Bitmap ThumbAsJPG(Image OriginImage, int DestWidth, int DestHeight, bool isTile = false)
+        public Bitmap MakeThumbnail(Image OriginImage, int DestWidth, int DestHeight, bool isTile = false)
         {
             int originWidth = OriginImage.Width;
             int originHeight = OriginImage.Height;
@@ -276,10 +276,7 @@ namespace brileDex.client.DataRecovery
             }
             try
             {
-                Image newImage = null;
-                Image.GetThumbnailImageAbort callb = new Image.GetThumbnailImageAbort(ThumbnailCallback);
-                newImage = OriginImage.GetThumbnailImage(newWidth, newHeight, callb, IntPtr.Zero);
-                return (Bitmap)newImage;
+                return (Bitmap)OriginImage.GetThumbnailImage(newWidth, newHeight, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
             }
             // Stop, Home and Back end the photo loader with Thread.Abort, which is not shown here.
             catch (Exception e) when (!(e is ThreadAbortException))
@@ -298,7 +295,7 @@ namespace brileDex.client.DataRecovery
         }
         #endregion
         #region 界面完全显示后开始扫描数据
-        private void ITunesDataRecovery_Shown(object sender, EventArgs e)
+        private void iTunes_Data_Shown(object sender, EventArgs e)
         {
             ShowLoading_Panel.Refresh();
             DicmImage_PicGroup.SubItemCount = 4;
@@ -310,22 +307,22 @@ namespace brileDex.client.DataRecovery
             // Three workers run at once. Images fill the picture group, contacts and then messages
             // fill their tables, and notes fill dtNote. They write only to their own table or
             // list, and touch controls through Invoke.
-            t1 = new Thread(new ParameterizedThreadStart(SearchImageVideo));
-            t1.SetApartmentState(ApartmentState.STA);
-            t1.Name = "SearchImageVideo";
-            t1.Start();
+            imageThread = new Thread(new ParameterizedThreadStart(SearchImageVideo));
+            imageThread.SetApartmentState(ApartmentState.STA);
+            imageThread.Name = "SearchImageVideo";
+            imageThread.Start();
 
 
-            t2 = new Thread(new ParameterizedThreadStart(SearchABPerson));
-            t2.SetApartmentState(ApartmentState.STA);
-            t2.Name = "SearchABPerson";
-            t2.Start();
+            personThread = new Thread(new ParameterizedThreadStart(SearchABPerson));
+            personThread.SetApartmentState(ApartmentState.STA);
+            personThread.Name = "SearchABPerson";
+            personThread.Start();
 
 
-            t3 = new Thread(new ParameterizedThreadStart(SearchNotes));
-            t3.SetApartmentState(ApartmentState.STA);
-            t3.Name = "SearchNotes";
-            t3.Start();
+            notesThread = new Thread(new ParameterizedThreadStart(SearchNotes));
+            notesThread.SetApartmentState(ApartmentState.STA);
+            notesThread.Name = "SearchNotes";
+            notesThread.Start();
 
             // timer1 fires every 500 ms and copies RecoveryCount and ExportFileName, written by
             // the workers, into the progress controls on the UI thread.
@@ -368,13 +365,13 @@ namespace brileDex.client.DataRecovery
         private void SearchImageVideo(Object o)
         {
             ParamLists.RecoveryCount = 0;
-            bool flag = true;
+            bool firstPass = true;
             string path = "";
             string imgName = "";
-            if (PtrDicmImage != IntPtr.Zero || flag)
+            if (PtrDicmImage != IntPtr.Zero || firstPass)
             {
                 SetPanelVisable(ShowProgress_Panel, true, true);
-                while (PtrDicmImage != IntPtr.Zero || flag)
+                while (PtrDicmImage != IntPtr.Zero || firstPass)
                 {
                     try
                     {
@@ -382,7 +379,7 @@ namespace brileDex.client.DataRecovery
                         // The next pointer is taken before the image file is opened, so a file
                         // that fails to load or thumbnail lands in the catch with the list already
                         // moved on, and the loop goes to the next node. On an empty list the first
-                        // PtrToStructure on a zero pointer throws, the catch clears flag, and the
+                        // PtrToStructure on a zero pointer throws, the catch clears firstPass, and the
                         // loop ends after that one pass.
                         PtrDicmImage = dicmImageList.NextDicmImageList;
                         BackupFileNode backupFileNode = (BackupFileNode)Marshal.PtrToStructure(dicmImageList.PtrBackupFileNode, typeof(BackupFileNode));
@@ -399,7 +396,7 @@ namespace brileDex.client.DataRecovery
                         PicGroupItem picItem;
                         using (Image sourceImage = Image.FromFile(path))
                         {
-                            picItem = new PicGroupItem(0, (Image)ThumbAsJPG(sourceImage, 110, 73), 135, 108, path, imgName, true, false);
+                            picItem = new PicGroupItem(0, MakeThumbnail(sourceImage, 110, 73), 135, 108, path, imgName, true, false);
                         }
                         DicmImage_PicGroup.AddSubItem(picItem);
                         DicmImage_PicGroup.NextSelectSubItem = picItem;
@@ -415,13 +412,13 @@ namespace brileDex.client.DataRecovery
                     }
                     catch
                     {
-                        flag = false;
+                        firstPass = false;
                         continue;
                     }
 
 
 
-                    flag = false;
+                    firstPass = false;
                 }
 
             }
@@ -455,8 +452,8 @@ namespace brileDex.client.DataRecovery
         /// <param name="o"></param>
         private void SearchABPerson(Object o)
         {
-            bool flag = true;
-            while (PtrabPerson != IntPtr.Zero || flag)
+            bool firstPass = true;
+            while (PtrabPerson != IntPtr.Zero || firstPass)
             {
                 try
                 {
@@ -491,17 +488,17 @@ namespace brileDex.client.DataRecovery
                 }
                 catch
                 {
-                    flag = false;
+                    firstPass = false;
                     continue;
                 }
-                flag = false;
+                firstPass = false;
             }
             ShowViewControl(Person_ViewControl, dtABPerson);
-            flag = true;
+            firstPass = true;
             string boxNumber = "";
             // Messages are read on the contacts thread, after the contact loop, because each
             // message looks up its sender's name in dtABPerson, which must be fully filled first.
-            while (PtrSMessage != IntPtr.Zero || flag)
+            while (PtrSMessage != IntPtr.Zero || firstPass)
             {
                 try
                 {
@@ -542,10 +539,10 @@ namespace brileDex.client.DataRecovery
                 }
                 catch
                 {
-                    flag = false;
+                    firstPass = false;
                     continue;
                 }
-                flag = false;
+                firstPass = false;
             }
             ShowViewControl(SMessage_ViewControl, dtSMessage);
         }
@@ -555,8 +552,8 @@ namespace brileDex.client.DataRecovery
         /// <param name="o"></param>
         private void SearchNotes(Object o)
         {
-            bool flag = true;
-            while (PtrNotes != IntPtr.Zero || flag)
+            bool firstPass = true;
+            while (PtrNotes != IntPtr.Zero || firstPass)
             {
                 try
                 {
@@ -573,10 +570,10 @@ namespace brileDex.client.DataRecovery
                 }
                 catch
                 {
-                    flag = false;
+                    firstPass = false;
                     continue;
                 }
-                flag = false;
+                firstPass = false;
             }
             ShowViewControl(Notes_ViewControl, dtNote);
         }
@@ -599,7 +596,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void MainForm_MouseMove(object sender, MouseEventArgs e)
+        private void iTunes_Data_MouseMove(object sender, MouseEventArgs e)
         {
             if (isMouseDown)
             {
@@ -609,7 +606,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void MainForm_MouseUp(object sender, MouseEventArgs e)
+        private void iTunes_Data_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -617,7 +614,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
+        private void iTunes_Data_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -643,9 +640,9 @@ namespace brileDex.client.DataRecovery
                 }
             }
             // The loaders are ended first, so none of them reaches this form once it is disposed.
-            t1.Abort();
-            t2.Abort();
-            t3.Abort();
+            imageThread.Abort();
+            personThread.Abort();
+            notesThread.Abort();
             // Setting isClickBox stops iTunes_Data_FormClosing from asking about quitting. Home
             // returns to objForm and disposes both this form and objChooseDrive.
             isClickBox = true;
@@ -663,9 +660,9 @@ namespace brileDex.client.DataRecovery
                     return;
                 }
             }
-            t1.Abort();
-            t2.Abort();
-            t3.Abort();
+            imageThread.Abort();
+            personThread.Abort();
+            notesThread.Abort();
             // Back keeps objChooseDrive alive and disposes only this form.
             objChooseDrive.Show();
             isClickBox = true;
@@ -673,20 +670,20 @@ namespace brileDex.client.DataRecovery
         }
 
         /// <summary>
-        /// ExportLableShowText picks the caption: true shows "Load:" and false shows "Export:".
+        /// isLoading picks the caption: true shows "Load:" and false shows "Export:".
         /// Only hiding the panel changes the buttons. Showing it leaves them as they are.
         /// </summary>
-        private void SetPanelVisable(System.Windows.Forms.Panel panel, bool visible, bool ExportLableShowText)
+        private void SetPanelVisable(System.Windows.Forms.Panel panel, bool visible, bool isLoading)
         {
             //判断是否是创建线程，这段代码是固定的
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<System.Windows.Forms.Panel, bool, bool>(SetPanelVisable), panel, visible, ExportLableShowText);
+                this.Invoke(new Action<System.Windows.Forms.Panel, bool, bool>(SetPanelVisable), panel, visible, isLoading);
             }
             else
             {
                 panel.Visible = visible;
-                if (ExportLableShowText)
+                if (isLoading)
                 {
                     Export_Label.Text = "Load:";
                 }
@@ -769,7 +766,7 @@ namespace brileDex.client.DataRecovery
                             break;
                         case "4":
                             dicITunesData.Add(int.Parse(ITunes_TreeView.Nodes[i].Tag.ToString()), DicmImage_PicGroup.ListSubItem);
-                            fileTotalCount += +DicmImage_PicGroup.ListSubItem.Count;
+                            fileTotalCount += DicmImage_PicGroup.ListSubItem.Count;
                             break;
                     }
                 }
@@ -796,7 +793,7 @@ namespace brileDex.client.DataRecovery
         }
 
         #region 恢复文件到指定目录
-        private void RecvoeryITunesData(Object ITunesData)
+        private void RecoveryITunesData(Object ITunesData)
         {
             ParamLists.RecoveryCount = 0;
             Dictionary<int, object> dicData = (Dictionary<int, object>)ITunesData;
@@ -812,22 +809,19 @@ namespace brileDex.client.DataRecovery
                         case 1:
                             savePath = ParamLists.RecoveryPath + "\\Message.txt";
                             ParamLists.ExportFileName = "Message.txt";
-                            DataTable dataTable = (DataTable)dicData[i];
-                            ParamLists.DataTableToTextByMessage(dataTable, savePath);
+                            ParamLists.DataTableToTextByMessage((DataTable)dicData[i], savePath);
                             ParamLists.RecoveryCount += 10;
                             break;
                         case 2:
                             savePath = ParamLists.RecoveryPath + "\\Notes.txt";
                             ParamLists.ExportFileName = "Notes.txt";
-                            DataTable dataTable1 = (DataTable)dicData[i];
-                            ParamLists.DataTableToTextByNotes(dataTable1, savePath);
+                            ParamLists.DataTableToTextByNotes((DataTable)dicData[i], savePath);
                             ParamLists.RecoveryCount += 10;
                             break;
                         case 3:
                             savePath = ParamLists.RecoveryPath + "\\Contents.vcf";
                             ParamLists.ExportFileName = "Contents.vcf";
-                            DataTable dataTable2 = (DataTable)dicData[i];
-                            ParamLists.DataTableToVCF(dataTable2, savePath);
+                            ParamLists.DataTableToVCF((DataTable)dicData[i], savePath);
                             ParamLists.RecoveryCount += 10;
                             break;
                         case 4:
@@ -842,14 +836,14 @@ namespace brileDex.client.DataRecovery
                             {
                                 try
                                 {
-                                    PicGroupItem picItemt = listImage[j];
+                                    PicGroupItem picItem = listImage[j];
                                     // Image.FromFile keeps the source file open until Dispose, which
                                     // the using block runs even when the save fails.
-                                    using (Image sourceImage = Image.FromFile(picItemt.FilePath))
+                                    using (Image sourceImage = Image.FromFile(picItem.FilePath))
                                     {
-                                        sourceImage.Save(ParamLists.RecoveryPath + "\\Recovery Image\\" + picItemt.ImageName);
+                                        sourceImage.Save(ParamLists.RecoveryPath + "\\Recovery Image\\" + picItem.ImageName);
                                         ParamLists.RecoveryCount++;
-                                        ParamLists.ExportFileName = picItemt.ImageName;
+                                        ParamLists.ExportFileName = picItem.ImageName;
                                     }
                                 }
                                 catch
@@ -1015,8 +1009,7 @@ namespace brileDex.client.DataRecovery
             // then shifted by the form's screen location before it is tested against the picture
             // group's screen rectangle.
             Point mAbsLocation = new Point(e.X < 228 ? 228 : e.X, e.Y < 115 ? 115 : e.Y);
-            Point mScreenRelativeLoc = this.Location;
-            mAbsLocation.Offset(mScreenRelativeLoc.X, this.Location.Y);
+            mAbsLocation.Offset(this.Location.X, this.Location.Y);
             if (DicmImage_PicGroup.RectangleToScreen(DicmImage_PicGroup.DisplayRectangle).Contains(mAbsLocation))
             {
                 // Setting AutoScrollPosition takes a positive offset, whereas reading it gives a
@@ -1026,7 +1019,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void treeView1_Leave(object sender, EventArgs e)
+        private void ITunes_TreeView_Leave(object sender, EventArgs e)
         {
             // Paints the selected node so it stays marked after the tree loses focus.
             if (ITunes_TreeView.SelectedNode != null)
@@ -1036,7 +1029,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void treeView1_BeforeSelect(object sender, TreeViewCancelEventArgs e)
+        private void ITunes_TreeView_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
             if (ITunes_TreeView.SelectedNode != null)
             {
@@ -1053,11 +1046,11 @@ namespace brileDex.client.DataRecovery
 
         private void Stop_Button_Click(object sender, EventArgs e)
         {
-            if (t1 != null)
+            if (imageThread != null)
             {
                 // Only the image thread is ended. The contacts, messages and notes threads keep
                 // loading.
-                t1.Abort();
+                imageThread.Abort();
                 timer1.Stop();
                 SetPanelVisable(ShowProgress_Panel, false, true);
                 MiddleForms.isFinish = true;

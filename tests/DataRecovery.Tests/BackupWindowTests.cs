@@ -60,7 +60,7 @@ namespace DataRecovery.Tests
             TestUi.Call(chooseDrive, "Drive_Tree_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(drives.SelectedNode, MouseButtons.Left, 1, 0, 0));
             TestUi.Call(chooseDrive, "Search_Button_Click", null, EventArgs.Empty);
             window = Application.OpenForms.OfType<iTunes_Data>().Single();
-            for (int i = 0; i < 1000 && TestUi.Get<Thread>(window, "t3") == null; i++)
+            for (int i = 0; i < 1000 && TestUi.Get<Thread>(window, "notesThread") == null; i++)
             {
                 Application.DoEvents();
             }
@@ -117,7 +117,7 @@ namespace DataRecovery.Tests
         public void StopAndHomeWhileLoadingEndTheLoaders()
         {
             Open(false);
-            Thread photos = TestUi.Get<Thread>(window, "t1"), people = TestUi.Get<Thread>(window, "t2");
+            Thread photos = TestUi.Get<Thread>(window, "imageThread"), people = TestUi.Get<Thread>(window, "personThread");
             Assert.True(photos.IsAlive && people.IsAlive);
             TestUi.Call(window, "Stop_Button_Click", null, EventArgs.Empty);
             Assert.True(photos.Join(5000));
