@@ -85,7 +85,7 @@ namespace brileDex.client.DataRecovery
         }
         #region 窗体设置
         //窗体事件,鼠标移动
-        private void MainForm_MouseMove(object sender, MouseEventArgs e)
+        private void About_MouseMove(object sender, MouseEventArgs e)
         {
             if (isMouseDown)
             {
@@ -95,16 +95,16 @@ namespace brileDex.client.DataRecovery
             }
         }
         //鼠标弹起
-        private void MainForm_MouseUp(object sender, MouseEventArgs e)
+        private void About_MouseUp(object sender, MouseEventArgs e)
         {
-            // Only a left-button release ends the drag, matching MainForm_MouseDown.
+            // Only a left-button release ends the drag, matching About_MouseDown.
             if (e.Button == MouseButtons.Left)
             {
                 isMouseDown = false;
             }
         }
         //鼠标按下
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
+        private void About_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -116,7 +116,7 @@ namespace brileDex.client.DataRecovery
             }
         }
         //关闭窗口
-        private void ExitBtn_Click(object sender, EventArgs e)
+        private void Close_Button_Click(object sender, EventArgs e)
         {
             // Set before Close(), because FormClosing runs inside that call and checks this flag
             // to skip the quit prompt.
@@ -192,7 +192,7 @@ namespace brileDex.client.DataRecovery
             this.Close_Button.TabIndex = 121;
             this.Close_Button.TabStop = false;
             this.Close_Button.UpImage = null;
-            this.Close_Button.Click += new System.EventHandler(this.ExitBtn_Click);
+            this.Close_Button.Click += new System.EventHandler(this.Close_Button_Click);
             // 
             // Title_Label
             // 
@@ -279,9 +279,9 @@ namespace brileDex.client.DataRecovery
             this.Text = "About";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.About_FormClosing);
             this.Load += new System.EventHandler(this.About_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.About_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.About_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.About_MouseUp);
             this.Controls.SetChildIndex(this.pic_main, 0);
             this.Controls.SetChildIndex(this.Support_LinkLabel, 0);
             this.Controls.SetChildIndex(this.HomePage_LinkLabel, 0);

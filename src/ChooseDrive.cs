@@ -228,7 +228,7 @@ namespace brileDex.client.DataRecovery
         {
             if (MsgBox.Show("Warning", "\r\n\r\n\r\n\r\nDo you want to quit the program?", MsgButtons.OKCancel))
             {
-                // Marks the close as confirmed so About_FormClosing does not ask a second time.
+                // Marks the close as confirmed so ChooseDrive_FormClosing does not ask a second time.
                 isClickBox = true;
                 Environment.Exit(0);
             }
@@ -322,7 +322,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void MainForm_MouseMove(object sender, MouseEventArgs e)
+        private void ChooseDrive_MouseMove(object sender, MouseEventArgs e)
         {
             // Dragging moves the form only while the left button is held. MouseUp clears the flag.
             if (isMouseDown)
@@ -333,7 +333,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void MainForm_MouseUp(object sender, MouseEventArgs e)
+        private void ChooseDrive_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -341,7 +341,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
+        private void ChooseDrive_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -395,7 +395,7 @@ namespace brileDex.client.DataRecovery
             ParamLists.DicCheckFilterNode.Clear();
 
             objMainForm.Show();
-            // Set before Close so About_FormClosing skips the quit prompt and only this form
+            // Set before Close so ChooseDrive_FormClosing skips the quit prompt and only this form
             // closes.
             isClickBox = true;
             this.Close();
@@ -404,7 +404,7 @@ namespace brileDex.client.DataRecovery
         /// <summary>
         /// The selected node keeps a visible highlight after the tree loses focus.
         /// </summary>
-        private void treeView1_Leave(object sender, EventArgs e)
+        private void Drive_Tree_Leave(object sender, EventArgs e)
         {
             // Change the color of the BackColor property when the control 
             // loses focus.
@@ -420,7 +420,7 @@ namespace brileDex.client.DataRecovery
         /// The old node's colors are reset before the selection moves, so at most one node keeps
         /// the highlight.
         /// </summary>
-        private void treeView1_BeforeSelect(object sender, TreeViewCancelEventArgs e)
+        private void Drive_Tree_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
             if (Drive_Tree.SelectedNode != null)
             {
@@ -433,7 +433,7 @@ namespace brileDex.client.DataRecovery
         /// A close that did not come from the buttons asks to quit. Cancel keeps the form open, and
         /// OK ends the process.
         /// </summary>
-        private void About_FormClosing(object sender, FormClosingEventArgs e)
+        private void ChooseDrive_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (!isClickBox)
             {

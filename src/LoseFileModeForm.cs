@@ -325,9 +325,9 @@ namespace brileDex.client.DataRecovery
                 this.RawMode_Tick.Enabled = true;//RAW模式列表绑定数据
                 this.RawMode_Tick.Start();
             }
-            timer_AddDataModifyNodeText.Start();
+            MemoryTrim_Tick.Start();
         }
-        private void MainForm_MouseMove(object sender, MouseEventArgs e)
+        private void LoseFileModeForm_MouseMove(object sender, MouseEventArgs e)
         {
             if (isMouseDown)
             {
@@ -336,7 +336,7 @@ namespace brileDex.client.DataRecovery
                 Location = mousePos;
             }
         }
-        private void MainForm_MouseUp(object sender, MouseEventArgs e)
+        private void LoseFileModeForm_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left) isMouseDown = false;
         }
@@ -346,7 +346,7 @@ namespace brileDex.client.DataRecovery
         /// cursor. Clicking at (10, 5) and moving the cursor to (300, 200) puts the form at (290,
         /// 195).
         /// </summary>
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
+        private void LoseFileModeForm_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -545,7 +545,7 @@ namespace brileDex.client.DataRecovery
             // memory trim pauses too.
             ShowTopPanelInfo_Tick.Enabled = false;
             BaseMode_Tick.Enabled = false;
-            timer_AddDataModifyNodeText.Enabled = false;
+            MemoryTrim_Tick.Enabled = false;
             RawMode_Tick.Enabled = false;
             PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySearchPause();
             Resume_Button.Visible = true;
@@ -581,7 +581,7 @@ namespace brileDex.client.DataRecovery
             {
                 RawMode_Tick.Enabled = true;
             }
-            timer_AddDataModifyNodeText.Enabled = true;
+            MemoryTrim_Tick.Enabled = true;
         }
         private void Min_Button_Resize(object sender, EventArgs e)
         {
@@ -1242,7 +1242,7 @@ namespace brileDex.client.DataRecovery
         /// tree loses focus; BeforeSelect clears those colours from the old node before the
         /// selection moves.
         /// </summary>
-        private void treeView1_Leave(object sender, EventArgs e)
+        private void Tree_Leave(object sender, EventArgs e)
         {
             TriStateTreeViewCtrl tree = sender as TriStateTreeViewCtrl;
 
@@ -1252,7 +1252,7 @@ namespace brileDex.client.DataRecovery
                 tree.SelectedNode.ForeColor = Color.White;
             }
         }
-        private void treeView1_BeforeSelect(object sender, TreeViewCancelEventArgs e)
+        private void Tree_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
             TriStateTreeViewCtrl tree = sender as TriStateTreeViewCtrl;
 
@@ -1562,7 +1562,7 @@ namespace brileDex.client.DataRecovery
         /// Runs every 250 ms while scanning. It reads native progress and remaining time into
         /// ParamLists and updates the bar and the labels.
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void ShowTopPanelInfo_Tick_Tick(object sender, EventArgs e)
         {
             //取得扫描进度条的值
             PublicUntility.ParamLists.progressValue = (int)PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetProgressValue();
@@ -1663,7 +1663,7 @@ namespace brileDex.client.DataRecovery
                 // 100.
                 GC.Collect();
                 BaseMode_Tick.Enabled = false;
-                timer_AddDataModifyNodeText.Enabled = false;
+                MemoryTrim_Tick.Enabled = false;
                 ShowTopPanelInfo_Tick.Enabled = false;
                 if (PublicUntility.ParamLists.threadUse != null)
                 {
@@ -1674,7 +1674,7 @@ namespace brileDex.client.DataRecovery
                 Thread.Sleep(1000);
             }
         }
-        private void timer_AddDataModifyNodeText_Tick(object sender, EventArgs e)
+        private void MemoryTrim_Tick_Tick(object sender, EventArgs e)
         {
             //定时回收内存，不然内存占用过大
             GC.Collect();//启用系统回收机制
@@ -1691,7 +1691,7 @@ namespace brileDex.client.DataRecovery
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void viewControl1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void View_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Column 0 holds a check box; clicks there do not start a preview.
             if (e.ColumnIndex <= 0)
@@ -1906,7 +1906,7 @@ namespace brileDex.client.DataRecovery
         /// ascending first and alternating on each later click. A click on any other header hides
         /// the arrow and makes the next size sort start ascending again.
         /// </summary>
-        private void viewControl1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        private void BaseMode_View_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.ColumnIndex == BaseMode_View.Columns["FILESIZE"].Index)
             {
@@ -1978,7 +1978,7 @@ namespace brileDex.client.DataRecovery
         /// Keeps the selected tree node's check state in step with the check boxes of the rows
         /// listed now. Edits are ignored until the scan has finished.
         /// </summary>
-        private void viewControl1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void View_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             #region
             if (!PublicUntility.ParamLists.checkSearchFileIsFinished)
@@ -2487,7 +2487,7 @@ namespace brileDex.client.DataRecovery
         {
             ShowTopPanelInfo_Tick.Stop();
             BaseMode_Tick.Stop();
-            timer_AddDataModifyNodeText.Stop();
+            MemoryTrim_Tick.Stop();
             RawMode_Tick.Stop();
             // The worker thread calls this method too. Invoke reruns it on the UI thread and
             // blocks the worker until it returns.
@@ -2624,7 +2624,7 @@ namespace brileDex.client.DataRecovery
                     break;
             }
             // FILESIZE is display text. FILEFACTSIZE keeps the number that the size sort in
-            // viewControl1_ColumnHeaderMouseClick orders by.
+            // BaseMode_View_ColumnHeaderMouseClick orders by.
             rowFileInfo["FILESIZE"] = PublicUntility.ParamLists.GetDisksizeString((long)itemInfo.file_Size);
             rowFileInfo["FILEFACTSIZE"] = itemInfo.file_Size;
             rowFileInfo["CREATETIME"] = PublicUntility.ParamLists.returnfllYearMonthDay(itemInfo.createtime.ToString());
@@ -3024,7 +3024,7 @@ namespace brileDex.client.DataRecovery
         private System.Windows.Forms.Timer ShowTopPanelInfo_Tick;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.ImageList imageList2;
-        private System.Windows.Forms.Timer timer_AddDataModifyNodeText;
+        private System.Windows.Forms.Timer MemoryTrim_Tick;
         private System.Windows.Forms.Label Resume_Label;
         private System.Windows.Forms.Label Pause_Label;
         private System.Windows.Forms.Label Stop_Label;
@@ -3138,7 +3138,7 @@ namespace brileDex.client.DataRecovery
             this.imageList2 = new System.Windows.Forms.ImageList(this.components);
             this.ShowTopPanelInfo_Tick = new System.Windows.Forms.Timer(this.components);
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.timer_AddDataModifyNodeText = new System.Windows.Forms.Timer(this.components);
+            this.MemoryTrim_Tick = new System.Windows.Forms.Timer(this.components);
             this.Resume_Label = new System.Windows.Forms.Label();
             this.Pause_Label = new System.Windows.Forms.Label();
             this.Stop_Label = new System.Windows.Forms.Label();
@@ -3280,7 +3280,7 @@ namespace brileDex.client.DataRecovery
             // ShowTopPanelInfo_Tick
             // 
             this.ShowTopPanelInfo_Tick.Interval = 250;
-            this.ShowTopPanelInfo_Tick.Tick += new System.EventHandler(this.timer1_Tick);
+            this.ShowTopPanelInfo_Tick.Tick += new System.EventHandler(this.ShowTopPanelInfo_Tick_Tick);
             // 
             // imageList1
             // 
@@ -3289,10 +3289,10 @@ namespace brileDex.client.DataRecovery
             this.imageList1.Images.SetKeyName(0, "DiskPic.png");
             this.imageList1.Images.SetKeyName(1, "FolderPic.png");
             // 
-            // timer_AddDataModifyNodeText
+            // MemoryTrim_Tick
             // 
-            this.timer_AddDataModifyNodeText.Interval = 5000;
-            this.timer_AddDataModifyNodeText.Tick += new System.EventHandler(this.timer_AddDataModifyNodeText_Tick);
+            this.MemoryTrim_Tick.Interval = 5000;
+            this.MemoryTrim_Tick.Tick += new System.EventHandler(this.MemoryTrim_Tick_Tick);
             // 
             // Resume_Label
             // 
@@ -3622,8 +3622,8 @@ namespace brileDex.client.DataRecovery
             this.RAWMode_View.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.RAWMode_View.Size = new System.Drawing.Size(633, 253);
             this.RAWMode_View.TabIndex = 17;
-            this.RAWMode_View.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.viewControl1_CellContentClick);
-            this.RAWMode_View.CurrentCellDirtyStateChanged += new System.EventHandler(this.viewControl1_CurrentCellDirtyStateChanged);
+            this.RAWMode_View.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.View_CellClick);
+            this.RAWMode_View.CurrentCellDirtyStateChanged += new System.EventHandler(this.View_CurrentCellDirtyStateChanged);
             // 
             // RawFileCheck
             // 
@@ -3755,9 +3755,9 @@ namespace brileDex.client.DataRecovery
             this.BaseMode_View.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.BaseMode_View.Size = new System.Drawing.Size(633, 253);
             this.BaseMode_View.TabIndex = 16;
-            this.BaseMode_View.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.viewControl1_CellContentClick);
-            this.BaseMode_View.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.viewControl1_ColumnHeaderMouseClick);
-            this.BaseMode_View.CurrentCellDirtyStateChanged += new System.EventHandler(this.viewControl1_CurrentCellDirtyStateChanged);
+            this.BaseMode_View.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.View_CellClick);
+            this.BaseMode_View.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.BaseMode_View_ColumnHeaderMouseClick);
+            this.BaseMode_View.CurrentCellDirtyStateChanged += new System.EventHandler(this.View_CurrentCellDirtyStateChanged);
             // 
             // colIsFileType
             // 
@@ -4049,9 +4049,9 @@ namespace brileDex.client.DataRecovery
             this.Path_Tree.TreeNodeFileCount = 1;
             this.Path_Tree.CheckBoxStateChanged += new System.EventHandler<CheckBoxStateChangedEventArgs>(this.Path_Tree_CheckBoxStateChanged);
             this.Path_Tree.myClick += new TriStateTreeView.TriStateTreeView.NewClick(this.Path_Tree_myClick);
-            this.Path_Tree.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeView1_BeforeSelect);
+            this.Path_Tree.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.Tree_BeforeSelect);
             this.Path_Tree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.Path_Tree_NodeMouseClick);
-            this.Path_Tree.Leave += new System.EventHandler(this.treeView1_Leave);
+            this.Path_Tree.Leave += new System.EventHandler(this.Tree_Leave);
             // 
             // Resume_Button
             // 
@@ -4250,9 +4250,9 @@ namespace brileDex.client.DataRecovery
             this.FileType_Tree.TreeNodeFileCount = 1;
             this.FileType_Tree.CheckBoxStateChanged += new System.EventHandler<CheckBoxStateChangedEventArgs>(this.FileType_Tree_CheckBoxStateChanged);
             this.FileType_Tree.myClick += new TriStateTreeView.TriStateTreeView.NewClick(this.FileType_Tree_myClick);
-            this.FileType_Tree.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeView1_BeforeSelect);
+            this.FileType_Tree.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.Tree_BeforeSelect);
             this.FileType_Tree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.FileType_Tree_NodeMouseClick);
-            this.FileType_Tree.Leave += new System.EventHandler(this.treeView1_Leave);
+            this.FileType_Tree.Leave += new System.EventHandler(this.Tree_Leave);
             // 
             // RawMode_Tick
             // 
@@ -4315,9 +4315,9 @@ namespace brileDex.client.DataRecovery
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LoseFileModeForm_FormClosing);
             this.Load += new System.EventHandler(this.LoseFileMode_Load);
             this.Shown += new System.EventHandler(this.LoseFileMode_Shown);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LoseFileModeForm_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.LoseFileModeForm_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.LoseFileModeForm_MouseUp);
             this.Controls.SetChildIndex(this.Show_Panel, 0);
             this.Controls.SetChildIndex(this.Filter_Panel, 0);
             this.Controls.SetChildIndex(this.Close_Button, 0);

@@ -225,7 +225,7 @@ namespace brileDex.client.DataRecovery
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.Loading_Load);
+            this.Load += new System.EventHandler(this.Recovery_Load);
             this.Controls.SetChildIndex(this.pic_main, 0);
             this.Controls.SetChildIndex(this.FileCountTitle_Label, 0);
             this.Controls.SetChildIndex(this.FileCount_Label, 0);
@@ -288,7 +288,7 @@ namespace brileDex.client.DataRecovery
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Loading_Load(object sender, EventArgs e)
+        private void Recovery_Load(object sender, EventArgs e)
         {
             try
             {

@@ -287,9 +287,9 @@ namespace brileDex.client.DataRecovery
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Regist";
             this.Load += new System.EventHandler(this.Regist_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Regist_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Regist_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Regist_MouseUp);
             this.Controls.SetChildIndex(this.Title_Label, 0);
             this.Controls.SetChildIndex(this.pic_main, 0);
             this.Controls.SetChildIndex(this.First_Label, 0);

@@ -77,7 +77,7 @@ namespace brileDex.client.DataRecovery
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void MainForm_MouseMove(object sender, MouseEventArgs e)
+        private void Regist_MouseMove(object sender, MouseEventArgs e)
         {
             if (isMouseDown)
             {
@@ -87,7 +87,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void MainForm_MouseUp(object sender, MouseEventArgs e)
+        private void Regist_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -95,7 +95,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
+        private void Regist_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {

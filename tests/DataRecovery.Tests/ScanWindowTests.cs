@@ -264,7 +264,7 @@ namespace DataRecovery.Tests
             {
                 int row = Listed("FILESNAME").ToList().IndexOf(name);
                 View.Rows[row].Selected = true;
-                TestUi.Call(window, "viewControl1_CellContentClick", null, new DataGridViewCellEventArgs(3, row));
+                TestUi.Call(window, "View_CellClick", null, new DataGridViewCellEventArgs(3, row));
             };
 
             ClickPath(PathNode("docs", "pics"));
@@ -298,7 +298,7 @@ namespace DataRecovery.Tests
             ClickPath(PathNode("docs"));
             Func<int, long[]> sortBy = column =>
             {
-                TestUi.Call(window, "viewControl1_ColumnHeaderMouseClick", null,
+                TestUi.Call(window, "BaseMode_View_ColumnHeaderMouseClick", null,
                     new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 return Listed("FILEFACTSIZE").Cast<long>().ToArray();
             };
