@@ -99,7 +99,7 @@ namespace brileDex.client.DataRecovery
                         {
                             // The backup path comes from a fixed-size char array, so NUL padding
                             // is dropped and the other characters are kept in order.
-                            if (ch.ToString() != "\0")
+                            if (ch != '\0')
                                 backPath.Append(ch);
                         }
 
@@ -152,7 +152,6 @@ namespace brileDex.client.DataRecovery
                                     (Recoverty_Disk_Partition_Info)Marshal.PtrToStructure(intPtrDiskPart,
                                     typeof(Recoverty_Disk_Partition_Info));
                                 string sizeTotal = ParamLists.GetDisksizeString((long)objDiskPart.partTotalSize);
-                                string sizeFree = ParamLists.GetFileSizeString((long)objDiskPart.partFreeSize);
                                 strDiskInfo.Append(objDiskPart.partName);
                                 strDiskInfo.Append("[");
                                 strDiskInfo.Append(objDiskPart.fsName);
@@ -189,7 +188,6 @@ namespace brileDex.client.DataRecovery
                                 (Recoverty_Disk_Partition_Info)Marshal.PtrToStructure(intPtrDiskPart,
                                 typeof(Recoverty_Disk_Partition_Info));
                             string sizeTotal = ParamLists.GetDisksizeString((long)objDiskPart.partTotalSize);
-                            string sizeFree = ParamLists.GetFileSizeString((long)objDiskPart.partFreeSize);
                             // Only the first two characters of the partition name are shown and
                             // stored in the Tag. A name starting "C:" keeps "C:". A name shorter
                             // than two characters throws, and the catch below then stops listing
@@ -244,7 +242,7 @@ namespace brileDex.client.DataRecovery
             }
             else
             {
-                diskPartIndex = int.Parse(e.Node.Name.ToString());
+                diskPartIndex = int.Parse(e.Node.Name);
                 diskIndex = e.Node.Tag is int ? (int)e.Node.Tag : 0;
 
                 if (e.Node.Parent != null)

@@ -50,8 +50,8 @@ namespace brileDex.client.DataRecovery
         public int fileTotalCount = 0; 
         public SeachMode_Enum searchMode; 
 
-        Thread t;
-        String SaveFilePath;//保存路径
+        Thread exportThread;
+        String SaveFolderPath;//保存路径
 
         /// <summary>
         /// 清理所有正在使用的资源。
@@ -248,7 +248,7 @@ namespace brileDex.client.DataRecovery
             InitializeComponent();
         }
 
-        public Recovery(int Formtype,String filePath)
+        public Recovery(int Formtype,String folderPath)
         {
             this.InitializeComponent();
             FaceOption.LoadFaceForFormBase(this);
@@ -262,7 +262,7 @@ namespace brileDex.client.DataRecovery
             {
                 Title_Label.Text = "Recovery iTunes ";
             }
-            this.SaveFilePath = filePath;
+            this.SaveFolderPath = folderPath;
         }
 
         /// <summary>
@@ -294,9 +294,9 @@ namespace brileDex.client.DataRecovery
             {
                 // The export runs on a background thread so the window can still repaint, and the
                 // timer polls FileCount to update the progress.
-                t = new Thread(LoadFiles);
-                t.IsBackground = true;
-                t.Start();
+                exportThread = new Thread(LoadFiles);
+                exportThread.IsBackground = true;
+                exportThread.Start();
 
                 timer1.Start();                 
             }
@@ -325,12 +325,11 @@ namespace brileDex.client.DataRecovery
                     {
                         foreach (DataRow item in rows)
                         {
-                            path = "";
                             IntPtr pFilePath = IntPtr.Zero;
                             // FILESPATH has its first two characters and its last character
                             // dropped before it is appended to the save folder; for the value
                             // "ab\dir\x" this keeps "\dir\".
-                            path = SaveFilePath + item["FILESPATH"].ToString().Substring(2, item["FILESPATH"].ToString().Length - 3);
+                            path = SaveFolderPath + item["FILESPATH"].ToString().Substring(2, item["FILESPATH"].ToString().Length - 3);
 
                             // If a file already has the folder's name, a trailing "_" is added so
                             // the directory can still be created beside it. (Windows drops a
@@ -362,9 +361,8 @@ namespace brileDex.client.DataRecovery
                     {
                         foreach (DataRow item in rows)
                         {
-                            path = "";
                             IntPtr pFilePath = IntPtr.Zero;
-                            path = SaveFilePath + "\\" + item["FILEPARENTTYPENAME"] + "\\" + item["FILETYPENAME"];
+                            path = SaveFolderPath + "\\" + item["FILEPARENTTYPENAME"] + "\\" + item["FILETYPENAME"];
 
                             // This checks FILETYPENAME by itself as a relative path, not the full
                             // target folder, so CreateDirectory usually runs anyway;
@@ -396,13 +394,13 @@ namespace brileDex.client.DataRecovery
                     //保存其他类型的文件
                     FileCount = 0;
                     FileFactCount = 0;
-                    String path = SaveFilePath;
+                    String path = SaveFolderPath;
                    
                     // Keys 1 to 4 are handled in a fixed order: messages, notes, contacts, then
                     // images. Any key that is absent is skipped, and other keys are never read.
                     for (int i = 1; i < 5; i++)
                     {
-                        path = SaveFilePath;
+                        path = SaveFolderPath;
                         if (this.DataList.ContainsKey(i))
                         {   //存在键值对
                             switch (i)
@@ -436,7 +434,7 @@ namespace brileDex.client.DataRecovery
                                     break;
                                 case 4://保存Image信息(创建文件夹)
                                     // The folder is created under ParamLists.RecoveryPath, but the
-                                    // images are saved under SaveFilePath. The two must name the
+                                    // images are saved under SaveFolderPath. The two must name the
                                     // same folder, or Save will fail.
                                     if (!Directory.Exists(ParamLists.RecoveryPath + "\\Recovery Image"))
                                     {
@@ -444,9 +442,9 @@ namespace brileDex.client.DataRecovery
                                     }
                                     List<PicGroupItem> lstImageData = (List<PicGroupItem>)DataList[i];
                                     int j = 1;
-                                    for (int num = 0; num < lstImageData.Count; num++)
+                                    for (int imageIndex = 0; imageIndex < lstImageData.Count; imageIndex++)
                                     {
-                                        PicGroupItem pgi = lstImageData[num];
+                                        PicGroupItem pgi = lstImageData[imageIndex];
                                         // The image is loaded from the source path and disposed
                                         // after saving, also when the save throws. The source file
                                         // stays locked while the image is open.
@@ -488,9 +486,9 @@ namespace brileDex.client.DataRecovery
             {
                 // Stop cancelled the recovery.
             }
-            catch (System.Exception ex1)
+            catch (System.Exception ex)
             {
-                MessageBox.Show(ex1.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -527,7 +525,7 @@ namespace brileDex.client.DataRecovery
                 Stop_Button.Visible = false; 
                 if (MsgBox.Show("Information", "\r\n\r\n\r\nRecovery is finished! \r\rDo you want to open the folder?", 9))
                 {
-                    System.Diagnostics.Process.Start("explorer.exe", this.SaveFilePath);                        
+                    System.Diagnostics.Process.Start("explorer.exe", this.SaveFolderPath);                        
                 }
 
                 // The form closes whichever answer the user gives.
@@ -543,8 +541,8 @@ namespace brileDex.client.DataRecovery
             // FileCount is a double, so this division is not truncated to zero; with 5 of 8 rows
             // done it gives 5/8*100 = 62.5, which Convert.ToInt32 rounds to 62. If fileTotalCount
             // is still 0 the result is NaN or infinity rather than an exception.
-            double per = FileCount / fileTotalCount * 100;
-            progressBar1.Value = Convert.ToInt32(per);
+            double percent = FileCount / fileTotalCount * 100;
+            progressBar1.Value = Convert.ToInt32(percent);
             FileCount_Label.Text = FileCount.ToString();
             Progress_Label.Text = (progressBar1.Value).ToString() + "%";
         }
@@ -554,20 +552,20 @@ namespace brileDex.client.DataRecovery
         /// </summary> 
         private void Stop_Button_Click(object sender, EventArgs e)
         {
-            if (t != null)
+            if (exportThread != null)
             {
-                if (t.IsAlive)
+                if (exportThread.IsAlive)
                 {
                     // The worker is paused while the question is shown, so no more files are
                     // written during that time. Thread.Suspend is obsolete and can stop the thread
                     // while it holds a lock.
-                    t.Suspend();
+                    exportThread.Suspend();
                     if (MsgBox.Show("Warning", "\r\n\r\n\r\nDo you want to cancel the recovery?" + Environment.NewLine + "\rIf so, the selected files will not be recovered.", 9))
                     {
                         // The worker is resumed only to be ended, so it holds no lock once the
                         // form is gone.
-                        t.Resume();
-                        t.Abort();
+                        exportThread.Resume();
+                        exportThread.Abort();
                         // Closed before it is disposed, so the modal loop ends and gives the
                         // window below back its input.
                         this.Close();
@@ -575,7 +573,7 @@ namespace brileDex.client.DataRecovery
                     }
                     else
                     {
-                        t.Resume();                        
+                        exportThread.Resume();                        
                     }
                 }
             }            

@@ -81,9 +81,9 @@ namespace brileDex.client.DataRecovery
         {
             if (isMouseDown)
             {
-                Point mousSetPoint = Control.MousePosition;
-                mousSetPoint.Offset(this.mouseOffset.X, this.mouseOffset.Y);
-                Location = mousSetPoint;
+                Point mousePos = Control.MousePosition;
+                mousePos.Offset(this.mouseOffset.X, this.mouseOffset.Y);
+                Location = mousePos;
             }
         }
 
