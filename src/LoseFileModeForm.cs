@@ -85,7 +85,7 @@ namespace brileDex.client.DataRecovery
         private Point mouseOffset;
         private bool isMouseDown;
         private string ParentNodeName = "";
-        private bool isCheck = true;
+        private bool isUnlistedExtension = true;
         /// <summary>
         /// Stream with the last previewed image's bytes, disposed when the next image preview
         /// starts.
@@ -94,7 +94,7 @@ namespace brileDex.client.DataRecovery
         /// <summary>
         /// Direction of the next size sort: false for ascending, true for descending.
         /// </summary>
-        private bool softType = false;
+        private bool sortDescending = false;
         /// <summary>
         /// Name of the type-tree node that the file being loaded belongs under. It is written to
         /// FILEFILTER and used as the listSource key. FileType_Tree_NodeMouseClick filters on
@@ -448,10 +448,10 @@ namespace brileDex.client.DataRecovery
             {
                 // The native save runs on its own thread so the UI thread is not blocked; its
                 // message box is shown from that thread.
-                Thread daoChuThread = new Thread(new ParameterizedThreadStart(InvokeSaveProject));
-                daoChuThread.Name = "InvokeSave";
-                daoChuThread.SetApartmentState(ApartmentState.STA);
-                daoChuThread.Start(dlg.FileName);
+                Thread saveThread = new Thread(new ParameterizedThreadStart(InvokeSaveProject));
+                saveThread.Name = "InvokeSave";
+                saveThread.SetApartmentState(ApartmentState.STA);
+                saveThread.Start(dlg.FileName);
             }
         }
         /// <summary>
@@ -461,10 +461,10 @@ namespace brileDex.client.DataRecovery
         private void InvokeSaveProject(object FilePath)
         {
             PublicUntility.ParamLists.ExtensionType.Clear();
-            int flag = PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySaveProject(FilePath.ToString());
+            int result = PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySaveProject(FilePath.ToString());
             // A save result of 0 is reported as success and marks the scan saved; any other value
             // is reported as failure, and Save Scan may try again.
-            if (flag == 0)
+            if (result == 0)
             {
                 PublicUntility.ParamLists.isSaveScan = true;
                 MsgBox.Show("Information", "\r\n\r\n\r\n\r\nSave successfully.", 10);
@@ -483,8 +483,8 @@ namespace brileDex.client.DataRecovery
             // The search is paused before the question so that results do not change while the
             // user decides; a cancelled file dialog resumes it.
             PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySearchPause();
-            string isType = MsgBoxQuXiao.QuXiaoShow("Warning", "\r\n\r\n\r\nDo you want to save the scanning" + Environment.NewLine + " results for recovery later?", 9);
-            if (isType == "Yes")
+            string answer = MsgBoxQuXiao.QuXiaoShow("Warning", "\r\n\r\n\r\nDo you want to save the scanning" + Environment.NewLine + " results for recovery later?", 9);
+            if (answer == "Yes")
             {
                 SaveFileDialog dlg = new SaveFileDialog();//保存文件
                 dlg.DefaultExt = "DataRecoveryProj";
@@ -513,7 +513,7 @@ namespace brileDex.client.DataRecovery
                     PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySearchResume();//没保存重新之前恢复扫描
                 }
             }
-            else if (isType == "No")
+            else if (answer == "No")
             {
                 if (type == -1)
                 {
@@ -624,8 +624,8 @@ namespace brileDex.client.DataRecovery
             //扫描没有保存，并且不是在保存扫描中点击返回按钮，会弹出一个提示，让客户选择是否要保存扫描
             if (!PublicUntility.ParamLists.isSaveScan)
             {
-                String saveScanIsType = MsgBoxQuXiao.QuXiaoShow("Warning", "\r\n\r\n\r\nDo you want to save the scanning results " + Environment.NewLine + "\rfor recovery later?", 7);
-                if (saveScanIsType == "Yes")
+                String answer = MsgBoxQuXiao.QuXiaoShow("Warning", "\r\n\r\n\r\nDo you want to save the scanning results " + Environment.NewLine + "\rfor recovery later?", 7);
+                if (answer == "Yes")
                 {
                     SaveFileDialog dlg = new SaveFileDialog();//保存文件
                     dlg.DefaultExt = "DataRecoveryProj";
@@ -636,10 +636,10 @@ namespace brileDex.client.DataRecovery
                         //关闭预览文件
                         PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryUnInit();
                         PublicUntility.ParamLists.ProjectFilePath = dlg.FileName;
-                        int flag = PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySaveProject(dlg.FileName);
+                        int result = PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySaveProject(dlg.FileName);
                         // The process exits only when the save returned 0; any other result keeps
                         // the form open.
-                        if (flag == 0)
+                        if (result == 0)
                         {
                             isClickBox = true;
                             Environment.Exit(0);
@@ -654,7 +654,7 @@ namespace brileDex.client.DataRecovery
                         PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySearchResume();//没保存重新之前恢复扫描
                     }
                 }
-                else if (saveScanIsType == "No")
+                else if (answer == "No")
                 {
                     isClickBox = true;
                     Environment.Exit(0);
@@ -958,7 +958,7 @@ namespace brileDex.client.DataRecovery
                     }
                     // Type-node Names are built only from digits and dashes, so this literal needs
                     // no quote escaping.
-                    dt.DefaultView.RowFilter = "FILEFILTER = '" + e.Node.Name.ToString() + "'";
+                    dt.DefaultView.RowFilter = "FILEFILTER = '" + e.Node.Name + "'";
                     if (searchType == PublicUntility.SeachMode_Enum.BaseMode)
                     {
                         BaseMode_View.Visible = true;
@@ -1149,7 +1149,7 @@ namespace brileDex.client.DataRecovery
                 {
                     row["FILEISPATH"] = e.Node.Checked;
                 }
-                Path_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                Path_Tree.SetNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 BaseMode_View.DataSource = dtBaseModeFileInfo.DefaultView;
             }
         }
@@ -1269,7 +1269,6 @@ namespace brileDex.client.DataRecovery
         /// <param name="e"></param>
         private void FileType_Tree_Click(object sender, EventArgs e)
         {
-            Point clickPoint = this.PointToClient(Control.MousePosition);
             TreeNode clickNode = new TreeNode();
             if (clickNode != null)
             {
@@ -1278,7 +1277,6 @@ namespace brileDex.client.DataRecovery
                     return;
                 }
                 DataRow[] rows = dtBaseModeFileInfo.Select("FILEEXTENSIONID  = '" + int.Parse(FileType_Tree.SelectedNode.Tag.ToString()) + "'");
-                int index = 0;
                 if (FileType_Tree.SelectedNode.Parent == null)
                 {
                     if (searchType == PublicUntility.SeachMode_Enum.BaseMode)
@@ -1287,13 +1285,11 @@ namespace brileDex.client.DataRecovery
                         foreach (TreeNode childNode in FileType_Tree.SelectedNode.Nodes)
                         {
                             DataRow[] row = dtBaseModeFileInfo.Select("FILEEXTENSIONID  = '" + int.Parse(childNode.Tag.ToString()) + "'");
-                            index = 0;
                             foreach (DataRow r in row)
                             {
                                 if (int.Parse(r["FILEEXTENSIONID"].ToString()) == int.Parse(clickNode.Tag.ToString()))
                                 {
                                     r["FILEISFILETYPE"] = FileType_Tree.SelectedNode.Checked;
-                                    index++;
                                 }
                             }
                         }
@@ -1305,13 +1301,11 @@ namespace brileDex.client.DataRecovery
                         foreach (TreeNode childNode in FileType_Tree.SelectedNode.Nodes)
                         {
                             DataRow[] row = dtBaseModeFileInfo.Select("FILEEXTENSIONID  = '" + int.Parse(childNode.Tag.ToString()) + "'");
-                            index = 0;
                             foreach (DataRow r in row)
                             {
                                 if (int.Parse(r["FILEEXTENSIONID"].ToString()) == int.Parse(clickNode.Tag.ToString()))
                                 {
                                     r["CHECK"] = FileType_Tree.SelectedNode.Checked;
-                                    index++;
                                 }
                             }
                         }
@@ -1327,7 +1321,6 @@ namespace brileDex.client.DataRecovery
                             if (int.Parse(r["FILEEXTENSIONID"].ToString()) == int.Parse(FileType_Tree.SelectedNode.Tag.ToString()))
                             {
                                 r["FILEISFILETYPE"] = FileType_Tree.SelectedNode.Checked;
-                                index++;
                             }
                         }
                     }
@@ -1338,7 +1331,6 @@ namespace brileDex.client.DataRecovery
                             if (int.Parse(r["FILEEXTENSIONID"].ToString()) == int.Parse(FileType_Tree.SelectedNode.Tag.ToString()))
                             {
                                 r["CHECK"] = FileType_Tree.SelectedNode.Checked;
-                                index++;
                             }
                         }
                     }
@@ -1410,7 +1402,7 @@ namespace brileDex.client.DataRecovery
                 {
                     e.Node.SelectedImageIndex = Convert.ToInt32(e.Node.Tag.ToString());
                 }
-                DataRow rows = null;
+                DataRow row = null;
                 if (searchType == PublicUntility.SeachMode_Enum.BaseMode)
                 {
                     if (e.Node.Nodes.Count > 0)
@@ -1419,46 +1411,46 @@ namespace brileDex.client.DataRecovery
                         {
                             if (node.Nodes.Count > 0)
                             {
-                                foreach (TreeNode node1 in node.Nodes)
+                                foreach (TreeNode pageNode in node.Nodes)
                                 {
-                                    if (listSource.ContainsKey(node1.Name.ToString()))
+                                    if (listSource.ContainsKey(pageNode.Name))
                                     {
-                                        foreach (DataRow dt in listSource[node1.Name.ToString()])
+                                        foreach (DataRow listedRow in listSource[pageNode.Name])
                                         {
-                                            rows = (DataRow)dtBaseModeFileInfo.Rows.Find(dt["FILEINDEX"].ToString());
-                                            rows["FILEISFILETYPE"] = e.Node.Checked;
+                                            row = dtBaseModeFileInfo.Rows.Find(listedRow["FILEINDEX"].ToString());
+                                            row["FILEISFILETYPE"] = e.Node.Checked;
                                         }
                                     }
-                                    FileType_Tree.SetNodeSatate(node1, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                                    FileType_Tree.SetNodeState(pageNode, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                                 }
                             }
-                            else if (listSource.ContainsKey(node.Name.ToString()))
+                            else if (listSource.ContainsKey(node.Name))
                             {
-                                foreach (DataRow dt in listSource[node.Name.ToString()])
+                                foreach (DataRow listedRow in listSource[node.Name])
                                 {
-                                    rows = (DataRow)dtBaseModeFileInfo.Rows.Find(dt["FILEINDEX"].ToString());
-                                    rows["FILEISFILETYPE"] = e.Node.Checked;
+                                    row = dtBaseModeFileInfo.Rows.Find(listedRow["FILEINDEX"].ToString());
+                                    row["FILEISFILETYPE"] = e.Node.Checked;
                                 }
                             }
-                            FileType_Tree.SetNodeSatate(node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                            FileType_Tree.SetNodeState(node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                         }
-                        FileType_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                        FileType_Tree.SetNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     }
                     else
                     {
-                        if (listSource.ContainsKey(e.Node.Name.ToString()))
+                        if (listSource.ContainsKey(e.Node.Name))
                         {
-                            foreach (DataRow dt in listSource[e.Node.Name.ToString()])
+                            foreach (DataRow listedRow in listSource[e.Node.Name])
                             {
-                                rows = (DataRow)dtBaseModeFileInfo.Rows.Find(dt["FILEINDEX"].ToString());
-                                rows["FILEISFILETYPE"] = e.Node.Checked;
+                                row = dtBaseModeFileInfo.Rows.Find(listedRow["FILEINDEX"].ToString());
+                                row["FILEISFILETYPE"] = e.Node.Checked;
                             }
 
                         }
 
                         SetParentandBrotherNodeState(e.Node);
-                        FileType_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
-                        FileType_Tree.SetTreeNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                        FileType_Tree.SetNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                        FileType_Tree.SetTreeNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     }
                     BaseMode_View.DataSource = dtBaseModeFileInfo.DefaultView;
                 }
@@ -1470,45 +1462,45 @@ namespace brileDex.client.DataRecovery
                         {
                             if (node.Nodes.Count > 0)
                             {
-                                foreach (TreeNode node1 in node.Nodes)
+                                foreach (TreeNode pageNode in node.Nodes)
                                 {
-                                    if (listSource.ContainsKey(node1.Name.ToString()))
+                                    if (listSource.ContainsKey(pageNode.Name))
                                     {
-                                        foreach (DataRow dt in listSource[node1.Name.ToString()])
+                                        foreach (DataRow listedRow in listSource[pageNode.Name])
                                         {
-                                            rows = (DataRow)dtRAWModeFileInfo.Rows.Find(dt["FILEINDEX"].ToString());
-                                            rows["CHECK"] = e.Node.Checked;
+                                            row = dtRAWModeFileInfo.Rows.Find(listedRow["FILEINDEX"].ToString());
+                                            row["CHECK"] = e.Node.Checked;
                                         }
                                     }
 
-                                    FileType_Tree.SetNodeSatate(node1, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                                    FileType_Tree.SetNodeState(pageNode, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
 
                                 }
                                 continue;
                             }
-                            if (listSource.ContainsKey(node.Name.ToString()))
+                            if (listSource.ContainsKey(node.Name))
                             {
-                                foreach (DataRow dt in listSource[node.Name.ToString()])
+                                foreach (DataRow listedRow in listSource[node.Name])
                                 {
-                                    rows = (DataRow)dtRAWModeFileInfo.Rows.Find(dt["FILEINDEX"].ToString());
-                                    rows["CHECK"] = e.Node.Checked;
+                                    row = dtRAWModeFileInfo.Rows.Find(listedRow["FILEINDEX"].ToString());
+                                    row["CHECK"] = e.Node.Checked;
                                 }
                             }
                         }
-                        FileType_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                        FileType_Tree.SetNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     }
                     else
                     {
-                        if (listSource.ContainsKey(e.Node.Name.ToString()))
+                        if (listSource.ContainsKey(e.Node.Name))
                         {
-                            foreach (DataRow dt in listSource[e.Node.Name.ToString()])
+                            foreach (DataRow listedRow in listSource[e.Node.Name])
                             {
-                                rows = (DataRow)dtRAWModeFileInfo.Rows.Find(dt["FILEINDEX"].ToString());
-                                rows["CHECK"] = e.Node.Checked;
+                                row = dtRAWModeFileInfo.Rows.Find(listedRow["FILEINDEX"].ToString());
+                                row["CHECK"] = e.Node.Checked;
                             }
                         }
-                        FileType_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
-                        FileType_Tree.SetTreeNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                        FileType_Tree.SetNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                        FileType_Tree.SetTreeNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                         SetParentandBrotherNodeState(e.Node);
 
                     }
@@ -1532,27 +1524,27 @@ namespace brileDex.client.DataRecovery
             {
                 if (node.Parent.Nodes.Count == 1)
                 {
-                    FileType_Tree.SetNodeSatate(node.Parent, node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                    FileType_Tree.SetNodeState(node.Parent, node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     SetParentandBrotherNodeState(node.Parent);
                     return;
                 }
                 else
                 {
-                    int conut = 0;
+                    int differentCount = 0;
                     foreach (TreeNode childNode in node.Parent.Nodes)
                     {
                         if (childNode.Checked != node.Checked)
                         {
-                            conut++;
+                            differentCount++;
                         }
                     }
-                    if (conut == node.Parent.Nodes.Count || conut == 0)
+                    if (differentCount == node.Parent.Nodes.Count || differentCount == 0)
                     {
-                        FileType_Tree.SetNodeSatate(node.Parent, node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                        FileType_Tree.SetNodeState(node.Parent, node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     }
                     else
                     {
-                        FileType_Tree.SetNodeSatate(node.Parent, CheckBoxState.Indeterminate);
+                        FileType_Tree.SetNodeState(node.Parent, CheckBoxState.Indeterminate);
                     }
                 }
 
@@ -1711,7 +1703,7 @@ namespace brileDex.client.DataRecovery
                     rowIndex = e.RowIndex;
                 }
                 viewControl view = null;
-                ulong RecoveryFileCount = 0;
+                ulong fileIndex = 0;
                 ulong FileSize = 0;
                 int ParentNodeExtensionID = 0;
                 if (BaseMode_View.Visible)
@@ -1722,10 +1714,9 @@ namespace brileDex.client.DataRecovery
                     }
                     view = BaseMode_View;
                     // FILEINDEX holds the native index of the row's item, passed to the native read.
-                    RecoveryFileCount = ulong.Parse(view.SelectedRows[0].Cells["FILEINDEX"].Value.ToString());
+                    fileIndex = ulong.Parse(view.SelectedRows[0].Cells["FILEINDEX"].Value.ToString());
                     FileSize = ulong.Parse(view.SelectedRows[0].Cells["FILEVISSIZE"].Value.ToString());
                     ParentNodeExtensionID = int.Parse(view.SelectedRows[0].Cells["FILEPARENTEXTENSIONID"].Value.ToString());
-                    string FileName = view.SelectedRows[0].Cells["FILESNAME"].Value.ToString();
                 }
                 else
                 {
@@ -1734,7 +1725,7 @@ namespace brileDex.client.DataRecovery
                         return;
                     }
                     view = RAWMode_View;
-                    RecoveryFileCount = ulong.Parse(view.SelectedRows[0].Cells["RawFileIndex"].Value.ToString());
+                    fileIndex = ulong.Parse(view.SelectedRows[0].Cells["RawFileIndex"].Value.ToString());
                     FileSize = ulong.Parse(view.SelectedRows[0].Cells["RAWFILEVISSIZE"].Value.ToString());
                     ParentNodeExtensionID = int.Parse(view.SelectedRows[0].Cells["RAWFILEParentExtensionID"].Value.ToString());
                 }
@@ -1764,7 +1755,7 @@ namespace brileDex.client.DataRecovery
                 if (ParentNodeExtensionID == 5)//对文本或html的预览
                 {
                     pbuff = Marshal.AllocHGlobal(Convert.ToInt32(FileSize));//根据不同文件类型申请不同大小缓存
-                    PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySaveItemBuffer(RecoveryFileCount, pbuff, (int)FileSize, 0);
+                    PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySaveItemBuffer(fileIndex, pbuff, (int)FileSize, 0);
                     byte[] bytePic = new byte[FileSize];
                     Marshal.Copy(pbuff, bytePic, 0, bytePic.Length);
                     Marshal.FreeHGlobal(pbuff);
@@ -1776,9 +1767,8 @@ namespace brileDex.client.DataRecovery
                         // '?' (63), and checkBytes rejects any 63 or 0 byte. So "héllo" previews,
                         // while text with CJK characters, a NUL, or a literal '?' shows the
                         // no-preview message. An empty file is rejected too.
-                        string bb = Encoding.UTF8.GetString(bytePic, 0, bytePic.Length);
-                        Byte[] data = null;
-                        data = System.Text.Encoding.GetEncoding("iso8859-1").GetBytes(bb);
+                        string text = Encoding.UTF8.GetString(bytePic, 0, bytePic.Length);
+                        byte[] data = System.Text.Encoding.GetEncoding("iso8859-1").GetBytes(text);
                         ss.Flush();
                         if (checkBytes(data) == 1)
                         {
@@ -1787,7 +1777,7 @@ namespace brileDex.client.DataRecovery
                             ShowPicture_panel.Visible = false;
                             richTextBox1.Dock = DockStyle.Fill;
                             richTextBox1.Text = "";
-                            richTextBox1.Text = bb;
+                            richTextBox1.Text = text;
                         }
                         else
                         {
@@ -1811,7 +1801,7 @@ namespace brileDex.client.DataRecovery
                 else if (ParentNodeExtensionID == 3)
                 {
                     pbuff = Marshal.AllocHGlobal(Convert.ToInt32(FileSize));//根据不同文件类型申请不同大小缓存
-                    PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySaveItemBuffer(RecoveryFileCount, pbuff, (int)FileSize, 0);
+                    PublicUntility.ffPlayer.NativeMethods.doremisDrcoverySaveItemBuffer(fileIndex, pbuff, (int)FileSize, 0);
                     byte[] bytePic = new byte[FileSize];
                     Marshal.Copy(pbuff, bytePic, 0, bytePic.Length);
                     Marshal.FreeHGlobal(pbuff);
@@ -1838,14 +1828,14 @@ namespace brileDex.client.DataRecovery
                             ShowPicture_panel.Height = 197;
                         }
                         byte[] imageBytes = null;
-                        MemoryStream Ms = new MemoryStream();
+                        MemoryStream pngStream = new MemoryStream();
                         // new Bitmap throws for data it cannot decode; the catch below turns that
                         // into the no-preview message.
-                        Bitmap pimg = new Bitmap(ms);
-                        pimg.Save(Ms, System.Drawing.Imaging.ImageFormat.Png);
-                        imageBytes = Ms.ToArray();
-                        pimg.Dispose();
-                        Ms.Close();
+                        Bitmap picture = new Bitmap(ms);
+                        picture.Save(pngStream, System.Drawing.Imaging.ImageFormat.Png);
+                        imageBytes = pngStream.ToArray();
+                        picture.Dispose();
+                        pngStream.Close();
 
                         // The picture is re-encoded as PNG and loaded from a fresh stream. GDI+
                         // needs the stream behind an Image made by FromStream to stay open while
@@ -1870,9 +1860,9 @@ namespace brileDex.client.DataRecovery
                         ShowPic_PicBox.Location = new Point((ShowPicture_panel.Width - image.Width) / 2, posY);
                         ShowPic_PicBox.Width = image.Width;
                         ShowPic_PicBox.Height = image.Height;
-                        if ((BaseMode_View).HorizontalScrollingOffset > 0)
+                        if (BaseMode_View.HorizontalScrollingOffset > 0)
                         {
-                            (BaseMode_View).HorizontalScrollingOffset = 0;
+                            BaseMode_View.HorizontalScrollingOffset = 0;
                         }
 
                         ShowPic_PicBox.Image = image;
@@ -1931,7 +1921,7 @@ namespace brileDex.client.DataRecovery
                         if (FileType_Tree.SelectedNode != null)
                         {
                             dt.DefaultView.RowFilter = "";
-                            dt.DefaultView.RowFilter = "FILEFILTER = '" + FileType_Tree.SelectedNode.Name.ToString() + "'";
+                            dt.DefaultView.RowFilter = "FILEFILTER = '" + FileType_Tree.SelectedNode.Name + "'";
                         }
                         else
                         {
@@ -1943,19 +1933,19 @@ namespace brileDex.client.DataRecovery
                     ShowSoft_PicBox.Location = new Point(406, 9);
                     ShowSoft_PicBox.Size = new Size(9, 5);
                     DataView dv = dt.DefaultView;
-                    string strProperty = "";
-                    if (softType == true)
+                    string sortOrder = "";
+                    if (sortDescending)
                     {
-                        strProperty = "FILEFACTSIZE DESC";
+                        sortOrder = "FILEFACTSIZE DESC";
                         ShowSoft_PicBox.Image = brileDex.client.DataRecovery.Properties.Resources.Downsoft;
                     }
                     else
                     {
-                        strProperty = "FILEFACTSIZE ASC";
+                        sortOrder = "FILEFACTSIZE ASC";
                         ShowSoft_PicBox.Image = brileDex.client.DataRecovery.Properties.Resources.Upsoft;
                     }
                     ShowSoft_PicBox.BringToFront();//放置最前面置顶
-                    dv.Sort = strProperty;
+                    dv.Sort = sortOrder;
                     if (searchType == PublicUntility.SeachMode_Enum.BaseMode)
                     {
                         BaseMode_View.DataSource = dv;
@@ -1964,12 +1954,12 @@ namespace brileDex.client.DataRecovery
                     {
                         RAWMode_View.DataSource = dv;
                     }
-                    softType = !softType;
+                    sortDescending = !sortDescending;
                 }
             }
             else
             {
-                softType = false;
+                sortDescending = false;
                 ShowSoft_PicBox.Visible = false;
             }
         }
@@ -1980,12 +1970,6 @@ namespace brileDex.client.DataRecovery
         /// </summary>
         private void View_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
-            #region
-            if (!PublicUntility.ParamLists.checkSearchFileIsFinished)
-            {
-                return;
-            }
-            #endregion
             if (!PublicUntility.ParamLists.checkSearchFileIsFinished)
             {
                 return;
@@ -2014,7 +1998,7 @@ namespace brileDex.client.DataRecovery
             {
                 if (FileType_Tree.Visible)
                 {
-                    FileType_Tree.SelectedNode.Checked = check ? false : true;
+                    FileType_Tree.SelectedNode.Checked = !check;
                     FileType_Tree.SetNodeState(FileType_Tree.SelectedNode, check ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, check ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     return;
@@ -2022,7 +2006,7 @@ namespace brileDex.client.DataRecovery
                 else
                 {
                     Path_Tree.SetNodeState(Path_Tree.SelectedNode, check ? CheckBoxState.UnChecked : CheckBoxState.Checked);
-                    Path_Tree.SelectedNode.Checked = check ? false : true;
+                    Path_Tree.SelectedNode.Checked = !check;
                     Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, check ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     return;
                 }
@@ -2030,15 +2014,15 @@ namespace brileDex.client.DataRecovery
 
             // The selected tree node mirrors the listed rows: all checked gives Checked, none
             // gives Unchecked, and a mix gives Indeterminate.
-            int index = 0;
+            int checkedCount = 0;
 
             if (Path_Tree.Visible)
             {
-                foreach (var row in dgView.Rows)
+                foreach (DataGridViewRow row in dgView.Rows)
                 {
-                    if (bool.Parse(((DataGridViewRow)row).Cells["colIsPath"].Value.ToString()))
+                    if (bool.Parse(row.Cells["colIsPath"].Value.ToString()))
                     {
-                        index++;
+                        checkedCount++;
                     }
                 }
             }
@@ -2046,53 +2030,53 @@ namespace brileDex.client.DataRecovery
             {
                 if (searchType == PublicUntility.SeachMode_Enum.BaseMode)
                 {
-                    foreach (var row in dgView.Rows)
+                    foreach (DataGridViewRow row in dgView.Rows)
                     {
-                        if (bool.Parse(((DataGridViewRow)row).Cells["colIsFileType"].Value.ToString()))
+                        if (bool.Parse(row.Cells["colIsFileType"].Value.ToString()))
                         {
-                            index++;
+                            checkedCount++;
                         }
                     }
                 }
                 else
                 {
-                    foreach (var row in dgView.Rows)
+                    foreach (DataGridViewRow row in dgView.Rows)
                     {
-                        if (bool.Parse(((DataGridViewRow)row).Cells["RawFileCheck"].Value.ToString()))
+                        if (bool.Parse(row.Cells["RawFileCheck"].Value.ToString()))
                         {
-                            index++;
+                            checkedCount++;
                         }
                     }
                 }
 
             }
 
-            if (index == dgView.Rows.Count)
+            if (checkedCount == dgView.Rows.Count)
             {
                 if (FileType_Tree.Visible)
                 {
-                    FileType_Tree.SelectedNode.Checked = check ? false : true;
+                    FileType_Tree.SelectedNode.Checked = !check;
                     FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckBoxState.Checked);
                     return;
                 }
                 else
                 {
-                    Path_Tree.SelectedNode.Checked = check ? false : true;
+                    Path_Tree.SelectedNode.Checked = !check;
                     Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckBoxState.Checked);
                     return;
                 }
             }
-            else if (index == 0)
+            else if (checkedCount == 0)
             {
                 if (FileType_Tree.Visible)
                 {
-                    FileType_Tree.SelectedNode.Checked = check ? false : true;
+                    FileType_Tree.SelectedNode.Checked = !check;
                     FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckBoxState.UnChecked);
                     return;
                 }
                 else
                 {
-                    Path_Tree.SelectedNode.Checked = check ? false : true;
+                    Path_Tree.SelectedNode.Checked = !check;
                     Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckBoxState.UnChecked);
                     return;
                 }
@@ -2101,13 +2085,13 @@ namespace brileDex.client.DataRecovery
             {
                 if (Path_Tree.Visible)
                 {
-                    Path_Tree.SetNodeSatate(Path_Tree.SelectedNode, CheckBoxState.Indeterminate);
+                    Path_Tree.SetNodeState(Path_Tree.SelectedNode, CheckBoxState.Indeterminate);
                     Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckBoxState.Indeterminate);
                     return;
                 }
                 else
                 {
-                    FileType_Tree.SetNodeSatate(FileType_Tree.SelectedNode, CheckBoxState.Indeterminate);
+                    FileType_Tree.SetNodeState(FileType_Tree.SelectedNode, CheckBoxState.Indeterminate);
                     FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckBoxState.Indeterminate);
                     return;
                 }
@@ -2143,8 +2127,8 @@ namespace brileDex.client.DataRecovery
         /// </summary>
         private void SearchFile(object o)
         {
-            // RecordNumber is the native count seen on the previous pass.
-            ulong RecordNumber = 0;
+            // lastSearchCount is the native count seen on the previous pass.
+            ulong lastSearchCount = 0;
             ulong RecoveryFileCount = 1;
             PublicUntility.ParamLists.totalSize = 0;     //文件总大小初始化
             PublicUntility.ParamLists.FileCount = 1;
@@ -2158,9 +2142,8 @@ namespace brileDex.client.DataRecovery
                 // read after it holds every item.
                 bool isSearchOver = PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryGetStatus() == 2;
                 RecoveryFileCount = PublicUntility.ffPlayer.NativeMethods.doremisDrcoveryCurrentSearchCount();
-                if (RecoveryFileCount > RecordNumber)
+                if (RecoveryFileCount > lastSearchCount)
                 {
-                    int RowIndex = fileCount;
                     // Entries are read only on passes where the native count has risen, from
                     // fileCount up to the count. For example, counts of 50 and then 80 on two
                     // passes read indices 1 to 50 and then 51 to 80.
@@ -2201,7 +2184,6 @@ namespace brileDex.client.DataRecovery
                             fileCount++;
                         }
 
-                        RowIndex++;
                     }
                 }
                 // The worker stops once the status call returns 2 and the UI has loaded to within
@@ -2228,7 +2210,7 @@ namespace brileDex.client.DataRecovery
                 {
                     Thread.Sleep(10);
                 }
-                RecordNumber = RecoveryFileCount;
+                lastSearchCount = RecoveryFileCount;
             }
         }
 
@@ -2400,7 +2382,7 @@ namespace brileDex.client.DataRecovery
                 {
                     GetTreeByParentTree(null);
                     parentNode = new TreeNode();
-                    parentNode.Name = FindNode[0].Text.ToString() + "\\Invalid Path";
+                    parentNode.Name = FindNode[0].Text + "\\Invalid Path";
                     parentNode.Text = "Invalid Path";
                     parentNode.Tag = "";
                     filePathNodes.Add(FindNode[0].Nodes, parentNode);
@@ -2430,12 +2412,11 @@ namespace brileDex.client.DataRecovery
             }
             else
             {
-                string fullNText = fileItemInfo.fullpath;
-                string[] RealNodeText = fullNText.Split('\\');
+                string[] RealNodeText = fileItemInfo.fullpath.Split('\\');
                 // The first segment counts as this disk when it equals the root's text or just its
                 // first character. With root "D:", both "D:" and "D" qualify.
-                if (RealNodeText[0].ToString() != (Path_Tree.Nodes[0].Text) &&
-                    RealNodeText[0].ToString() != (Path_Tree.Nodes[0].Text).Substring(0, 1))
+                if (RealNodeText[0] != Path_Tree.Nodes[0].Text &&
+                    RealNodeText[0] != Path_Tree.Nodes[0].Text.Substring(0, 1))
                 {
                     TreeNode parentNode = null, parentFirstNode = null;
                     if (!isCreateLoseFolder)
@@ -2543,7 +2524,7 @@ namespace brileDex.client.DataRecovery
             }
             else
             {
-                bool check = true;
+                bool isNewFolder = true;
                 for (int i = 0; i < parentNode.Nodes.Count; i++)
                 {
                     if (nodeText[index] != "")
@@ -2552,7 +2533,7 @@ namespace brileDex.client.DataRecovery
                         {
                             if (nodeText[index] == parentNode.Nodes[i].Text)
                             {
-                                check = false;
+                                isNewFolder = false;
                                 index++;
                                 GetNodeIncomplete(parentNode.Nodes[i], nodeText, index);
                                 break;
@@ -2561,7 +2542,7 @@ namespace brileDex.client.DataRecovery
                     }
 
                 }
-                if (check)
+                if (isNewFolder)
                 {
                     TreeNode node = new TreeNode();
                     node.Text = nodeText[index];
@@ -2571,14 +2552,13 @@ namespace brileDex.client.DataRecovery
                     index++;
                     GetNodeIncomplete(node, nodeText, index);
                 }
-                check = true;
             }
         }
         /// <summary>
         /// Builds one table row for a found file: status icon, paths by Type (1 missing, 2
         /// incomplete, 3 on this disk), sizes, times, filter tag, extension id and check flags.
         /// </summary>
-        private void GetGridViewDataSourceByBaseMode(PublicUntility.Recovery_FileItemInfo itemInfo, int Type, int RecoveryFileCount, string NodeTag, int fileParentExtensionId)
+        private void GetGridViewDataSourceByBaseMode(PublicUntility.Recovery_FileItemInfo itemInfo, int Type, int fileIndex, string NodeTag, int fileParentExtensionId)
         {
             rowFileInfo = dtBaseModeFileInfo.NewRow();
             rowFileInfo["FILESNAME"] = itemInfo.filename;
@@ -2632,15 +2612,15 @@ namespace brileDex.client.DataRecovery
 
             if (!PublicUntility.ParamLists.isSeacrchAllFileType)
             {
-                RecoveryFileCount = DicEngineIndex[RecoveryFileCount];
+                fileIndex = DicEngineIndex[fileIndex];
             }
             // FILEINDEX is the primary key, so a repeated index returns here and the row from
             // NewRow is never added.
-            if (dtBaseModeFileInfo.Rows.Find(RecoveryFileCount) != null)
+            if (dtBaseModeFileInfo.Rows.Find(fileIndex) != null)
             {
                 return;
             }
-            rowFileInfo["FILEINDEX"] = RecoveryFileCount;
+            rowFileInfo["FILEINDEX"] = fileIndex;
             rowFileInfo["FILEVISSIZE"] = itemInfo.file_Size;
 
             // listSource keeps, per type-tree node Name, every row filed under it. The type tree's
@@ -2668,20 +2648,20 @@ namespace brileDex.client.DataRecovery
             rowFileInfo["FILEEXTENSION"] = extension;
             //isCheck为真说明扩展名集合中无此类型
             //isCheck为假则说明有，循环判断是否有相同后缀
-            isCheck = true;
+            isUnlistedExtension = true;
             // FILEEXTENSIONID comes from ExtensionType. An extension already listed reuses its
             // key; otherwise it is added there and the row takes the key it was added under.
             foreach (int key in PublicUntility.ParamLists.ExtensionType.Keys)
             {
-                if (PublicUntility.ParamLists.ExtensionType[key].ToString() == extension)
+                if (PublicUntility.ParamLists.ExtensionType[key] == extension)
                 {
                     rowFileInfo["FILEEXTENSIONID"] = key;
-                    isCheck = false;
+                    isUnlistedExtension = false;
                     dtBaseModeFileInfo.Rows.Add(rowFileInfo);
                     break;
                 }
             }
-            if (isCheck)
+            if (isUnlistedExtension)
             {
                 if (PublicUntility.ParamLists.ExtensionType.Keys.Count == 0)
                 {
@@ -2700,19 +2680,19 @@ namespace brileDex.client.DataRecovery
         /// RAW-table counterpart of the base-mode row builder: no paths, CHECK starts true, and a
         /// repeated FILEINDEX returns before anything is added.
         /// </summary>
-        private void GetGridViewDataSourceByRawMode(PublicUntility.Recovery_FileItemInfo itemInfo, int RecoveryFileCount, string NodeTag, int ParentNodeExtensionID)
+        private void GetGridViewDataSourceByRawMode(PublicUntility.Recovery_FileItemInfo itemInfo, int fileIndex, string NodeTag, int ParentNodeExtensionID)
         {
             if (!PublicUntility.ParamLists.isSeacrchAllFileType)
             {
-                RecoveryFileCount = DicEngineIndex[RecoveryFileCount];
+                fileIndex = DicEngineIndex[fileIndex];
             }
             rowFileInfo = dtRAWModeFileInfo.NewRow();
             rowFileInfo["CHECK"] = true;
-            if (dtRAWModeFileInfo.Rows.Find(RecoveryFileCount) != null)
+            if (dtRAWModeFileInfo.Rows.Find(fileIndex) != null)
             {
                 return;
             }
-            rowFileInfo["FILEINDEX"] = RecoveryFileCount;
+            rowFileInfo["FILEINDEX"] = fileIndex;
             rowFileInfo["FILESNAME"] = itemInfo.filename;
             string extension = itemInfo.extension.ToLower();
             rowFileInfo["FILETYPENAME"] = extension;
@@ -2746,7 +2726,6 @@ namespace brileDex.client.DataRecovery
         /// <param name="extension"></param>
         private void SetFileTypeTreeNode(int parentType, string extension)
         {
-            int index = 0;//函数错误计数参数
             try
             {
                 // An empty group name shows a message box for this file and returns without
@@ -2784,7 +2763,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    bool check = true;//表示这个扩展名没有在树上是新类型
+                    bool isNewExtension = true;//表示这个扩展名没有在树上是新类型
                     int j;
                     // Group roots are matched by Tag, which holds the parent type index as text.
                     for (j = 0; j < MiddleForms.losefileForm.FileType_Tree.Nodes.Count; j++)
@@ -2797,7 +2776,7 @@ namespace brileDex.client.DataRecovery
                             {
                                 if (NodeFileTypeParent.Nodes[i].Text == extension)//如果子节点的文本和要比较的扩展名是一样，
                                 {//表示已和扩展名在树上存在
-                                    check = false;//如果树上已存在，表示这个扩展名不是新类型
+                                    isNewExtension = false;//如果树上已存在，表示这个扩展名不是新类型
                                     // Counts files per extension node instance. It is raised
                                     // before the page checks below, so the value already includes
                                     // the current file.
@@ -2865,7 +2844,7 @@ namespace brileDex.client.DataRecovery
                                     }
                                 }
                             }
-                            if (!check)//如果不是新类型表示已存在，跳过剩余循环
+                            if (!isNewExtension)//如果不是新类型表示已存在，跳过剩余循环
                             {
                                 break;
                             }
@@ -2880,14 +2859,14 @@ namespace brileDex.client.DataRecovery
                                 PubNodeTag = node.Name;
                                 fileTypeNodes.Add(NodeFileTypeParent.Nodes, node);
                                 PublicUntility.ParamLists.DicSameTreeNodeCount.Add(node, 1);
-                                check = false;
+                                isNewExtension = false;
                                 break;
                             }
                         }
                     }
                     // No root with this parent type exists yet, so a root and its first extension
                     // node are queued together.
-                    if (check)//如果树上没有该父类型，则创建新父节点及其子节点
+                    if (isNewExtension)//如果树上没有该父类型，则创建新父节点及其子节点
                     {
                         TreeNode parentNode = new TreeNode(targetText);//根据父类型实例化一个父类型节点
                         parentNode.Tag = parentType.ToString();//父节点索引为对应的父类型索引
@@ -2904,12 +2883,10 @@ namespace brileDex.client.DataRecovery
                         fileTypeNodes.Add(parentNode.Nodes, node);
                         PublicUntility.ParamLists.DicSameTreeNodeCount.Add(node, 1);
                     }
-                    check = true;
                 }
             }
             catch
             {
-                index++;
             }
         }
         /// <summary>
@@ -2952,7 +2929,7 @@ namespace brileDex.client.DataRecovery
                 {
                     if (fileTypeNodes[typeNodes].Parent.Parent != null)
                     {
-                        fileTypeNodes[typeNodes].ImageIndex = int.Parse(fileTypeNodes[typeNodes].Parent.ImageIndex.ToString());
+                        fileTypeNodes[typeNodes].ImageIndex = fileTypeNodes[typeNodes].Parent.ImageIndex;
                     }
                     else
                     {
@@ -2979,26 +2956,26 @@ namespace brileDex.client.DataRecovery
         private int GetNodeTag(TreeNode Node)
         {
 
-            int isCheckType = -1;
+            int extensionKey = -1;
             string extension = Node.Text.ToLower();
             foreach (int i in PublicUntility.ParamLists.ExtensionType.Keys)
             {
                 if (PublicUntility.ParamLists.ExtensionType[i] == extension)
                 {
-                    isCheckType = i;
+                    extensionKey = i;
                     break;
                 }
             }
             // An unknown extension gets the next ExtensionCount. ExtensionType itself is extended
             // only in GetGridViewDataSourceByBaseMode.
-            if (isCheckType == -1)
+            if (extensionKey == -1)
             {
                 PublicUntility.ParamLists.ExtensionCount = PublicUntility.ParamLists.ExtensionCount + 1;
                 return PublicUntility.ParamLists.ExtensionCount;
             }
             else
             {
-                return isCheckType;
+                return extensionKey;
             }
 
         }

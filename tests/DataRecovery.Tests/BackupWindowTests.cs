@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using brileDex.client.DataRecovery;
 using doremi.Controls;
 using PublicUntility;
+using PublicUntility.RegistInfo;
 using TriStateTreeView;
 using Xunit;
 
@@ -156,7 +157,7 @@ namespace DataRecovery.Tests
             try
             {
                 // Not registered: the Register dialog opens and nothing is exported.
-                ParamLists.IsRegist = 1;
+                ParamLists.IsRegist = (int)RegistStatus.Later;
                 bool registShown = false;
                 using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
                 {
@@ -174,11 +175,11 @@ namespace DataRecovery.Tests
                 Assert.True(registShown);
 
                 // Behind the check, with nothing ticked.
-                ParamLists.IsRegist = 0;
+                ParamLists.IsRegist = (int)RegistStatus.Success;
                 TriStateTreeViewCtrl tree = TestUi.Get<TriStateTreeViewCtrl>(window, "ITunes_TreeView");
                 foreach (TreeNode node in tree.Nodes)
                 {
-                    tree.SetNodeSatate(node, CheckBoxState.UnChecked);
+                    tree.SetNodeState(node, CheckBoxState.UnChecked);
                 }
                 List<string> titles;
                 TestUi.Answer("OK", () => TestUi.Call(window, "Recovery_Button_Click", null, EventArgs.Empty), out titles);

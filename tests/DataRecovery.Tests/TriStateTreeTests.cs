@@ -21,7 +21,7 @@ namespace DataRecovery.Tests
                 {
                     raised.Add(e);
                     // A handler's own rule for the parent does not have the last word.
-                    tree.SetNodeSatate(e.Node.Parent, e.State);
+                    tree.SetNodeState(e.Node.Parent, e.State);
                 };
                 bool refuse = false;
                 tree.myClick += e => e.IsCanClick = !refuse;

@@ -115,14 +115,6 @@ namespace TriStateTreeView
         /// <summary>
         /// Sets this one node's state: no children, no parents, no event.
         /// </summary>
-        public void SetNodeSatate(TreeNode node, CheckBoxState state)
-        {
-            SetState(node, state);
-        }
-
-        /// <summary>
-        /// Sets this one node's state: no children, no parents, no event.
-        /// </summary>
         public void SetNodeState(TreeNode node, CheckBoxState state)
         {
             SetState(node, state);
@@ -131,7 +123,7 @@ namespace TriStateTreeView
         /// <summary>
         /// Gives every node below node the state (node itself is left as it is); no event.
         /// </summary>
-        public void SetTreeNodeSatate(TreeNode node, CheckBoxState state)
+        public void SetTreeNodeState(TreeNode node, CheckBoxState state)
         {
             BeginUpdate();
             SetChildren(node, state);
@@ -199,7 +191,7 @@ namespace TriStateTreeView
             }
             CheckBoxState state = GetState(node) == CheckBoxState.Checked ? CheckBoxState.UnChecked : CheckBoxState.Checked;
             SetState(node, state);
-            SetTreeNodeSatate(node, state);
+            SetTreeNodeState(node, state);
             UpdateParents(node);
             if (CheckBoxStateChanged != null)
             {
