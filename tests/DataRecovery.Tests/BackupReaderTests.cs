@@ -56,7 +56,7 @@ namespace DataRecovery.Tests
             return list;
         }
 
-        private static string S(IntPtr p)
+        private static string Utf8(IntPtr p)
         {
             return ParamLists.GetStringByIntPtr(p);
         }
@@ -77,19 +77,19 @@ namespace DataRecovery.Tests
 
             Assert.Equal(2, Reader.doremiSoftITRCGetPerson(ref list));
             var persons = Walk<ABPerson>(list, p => p.NextPerson);
-            Assert.Equal("Ann|Lee||138-0000 0000|", string.Join("|", S(persons[0].PersonFirstName), S(persons[0].PersonLastName),
-                S(persons[0].PersonNickName), S(persons[0].PersonMobile), S(persons[0].PersonDepartment)));
-            Assert.Equal("李 雷", S(persons[1].PersonFirstName) + " " + S(persons[1].PersonLastName));
+            Assert.Equal("Ann|Lee||138-0000 0000|", string.Join("|", Utf8(persons[0].PersonFirstName), Utf8(persons[0].PersonLastName),
+                Utf8(persons[0].PersonNickName), Utf8(persons[0].PersonMobile), Utf8(persons[0].PersonDepartment)));
+            Assert.Equal("李 雷", Utf8(persons[1].PersonFirstName) + " " + Utf8(persons[1].PersonLastName));
 
             Assert.Equal(1, Reader.doremiSoftITRCGetNotes(ref list));
             Notes note = Walk<Notes>(list, n => n.NextNotes).Single();
             Assert.Equal("Shopping|milk|20261201100000|20261202110000|Ann",
-                string.Join("|", S(note.Title), S(note.Text), S(note.Createdate), S(note.Modifdate), S(note.Author)));
+                string.Join("|", Utf8(note.Title), Utf8(note.Text), Utf8(note.Createdate), Utf8(note.Modifdate), Utf8(note.Author)));
 
             Assert.Equal(1, Reader.doremiSoftITRCGetSMS(ref list));
             SMessage message = Walk<SMessage>(list, m => m.NextSmessage).Single();
             Assert.Equal("+86 138|20261203120000|hi ann|2",
-                string.Join("|", S(message.Address), S(message.Date), S(message.Text), S(message.SMessageFlags)));
+                string.Join("|", Utf8(message.Address), Utf8(message.Date), Utf8(message.Text), Utf8(message.SMessageFlags)));
 
             // A backup without a kind of record gives a zero pointer for it.
             Assert.Equal(0, Reader.doremiSoftITRCScanBackupDeviceByIndex(1));

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using brileDex.client.DataRecovery;
 using doremi.Controls;
 using PublicUntility;
+using PublicUntility.RegistInfo;
 using Xunit;
 using Engine = PublicUntility.ffPlayer.NativeMethods;
 
@@ -435,11 +436,11 @@ namespace DataRecovery.Tests
             Scan(SeachMode_Enum.SearchMode_Deleted);
 
             // Not registered: the Register dialog, and no folder is asked for.
-            ParamLists.IsRegist = 1;
+            ParamLists.IsRegist = (int)RegistStatus.Later;
             Assert.Equal(new[] { "Regist" }, Answer("OK", () => TestUi.Call(window, "Recovery_Button_Click", null, EventArgs.Empty)));
 
             // Registered: the recovery the handler starts for the chosen folder; Yes opens it.
-            ParamLists.IsRegist = 0;
+            ParamLists.IsRegist = (int)RegistStatus.Success;
             string output = Directory.CreateDirectory(Path.Combine(disks.Root, "out")).FullName;
             string log = Path.Combine(disks.Root, "open.log"), oldPath = Environment.GetEnvironmentVariable("PATH");
             // The file-manager stand-in, in the checkout's stubs folder (this assembly is in tests/DataRecovery.Tests/bin/Debug/net48).
