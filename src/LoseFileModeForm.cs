@@ -1612,11 +1612,11 @@ namespace brileDex.client.DataRecovery
                 BaseMode_Tick.Enabled = false;
                 if (!isSearchFinish)
                 {
-                    Dictionary<int, PublicUntility.Recovery_FileItemInfo> BaseDicFileItemInfo = PublicUntility.ParamLists.DicfileItem1;
+                    Dictionary<int, PublicUntility.Recovery_FileItemInfo> foundItems = PublicUntility.ParamLists.DicfileItem1;
                     // The worker adds to the dictionary under the same lock.
-                    lock (BaseDicFileItemInfo)
+                    lock (foundItems)
                     {
-                        this.LoadBaseModeItemInfo(BaseDicFileItemInfo);   //性能差的主要代码
+                        this.LoadBaseModeItemInfo(foundItems);   //性能差的主要代码
                     }
                     BaseMode_Tick.Enabled = true;
                 }
@@ -1637,10 +1637,10 @@ namespace brileDex.client.DataRecovery
                 RawMode_Tick.Enabled = false;
                 if (!isSearchFinish)
                 {
-                    Dictionary<int, PublicUntility.Recovery_FileItemInfo> BaseDicFileItemInfo = PublicUntility.ParamLists.DicfileItem1;
-                    lock (BaseDicFileItemInfo)
+                    Dictionary<int, PublicUntility.Recovery_FileItemInfo> foundItems = PublicUntility.ParamLists.DicfileItem1;
+                    lock (foundItems)
                     {
-                        this.LoadRawModeItemInfo(BaseDicFileItemInfo);
+                        this.LoadRawModeItemInfo(foundItems);
                     }
                     RawMode_Tick.Enabled = true;
                 }
